@@ -1,0 +1,33 @@
+/*
+ * Declares a regex sub-match lookup over fetched page source that returns null for every page
+ * source, pattern or empty-source message it is given.
+ */
+using System.CodeDom.Compiler;
+using System.Windows.Forms;
+using System.ServiceModel;
+using JScript = Microsoft.JScript;
+using Microsoft.JScript;
+using Microsoft.JScript.Vsa;
+
+using 静态变量类和所有公开函数;
+using System.Web;
+using System.Net.Security;
+using System.Security.Cryptography;
+using System.Management;
+using System.Timers;
+using System.Windows.Forms;
+
+namespace mokuai
+{
+    public class cj1采集
+    {
+
+        public static string qzppwb取子匹配文本1(string 返回源码, string 正则
+           , string 提示信息_源码为空)
+        {
+            return null;
+        }
+
+    }
+
+}

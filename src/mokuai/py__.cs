@@ -1,0 +1,153 @@
+/*
+ * Encodes and decodes text by building a small JScript snippet and evaluating it in one shared
+ * engine. Each snippet is a function definition plus a call that passes the input as a
+ * single-quoted literal. js文本 escapes the input so it stays one literal, eval runs the snippet,
+ * and the result is turned into a string. GBK bytes come straight from .NET instead of from the
+ * engine.
+ */
+using System;
+using System.CodeDom.Compiler;
+using System.Windows.Forms;
+using System.ServiceModel;
+using JScript = Microsoft.JScript;
+using Microsoft.JScript;
+using Microsoft.JScript.Vsa;
+
+using 静态变量类和所有公开函数;
+using System.Web;
+using Microsoft.JScript;
+
+namespace mokuai
+{
+    public class bm1编码
+    {
+        /// <summary>
+        /// Created once in the static constructor and used by every eval call.
+        /// </summary>
+        private static Microsoft.JScript.Vsa.VsaEngine js引擎;
+
+        public static string bm编码Base64(string 欲编码字符串)
+        {
+            string url编码_base64 = "function bm编码Base64(a) { return js_base64.encode(a); }";
+            // The input is escaped by js文本 before it goes between the single quotes, so quotes or
+            // line breaks in it cannot end the literal early.
+            string code = url编码_base64 + "  return bm编码Base64('" + js文本(欲编码字符串) + "');";
+            return eval(code).ToString();
+        }
+
+        public static string jm解码Base64(string 欲解码字符串)
+        {
+            string url编码_base64 = "function jm解码Base64(a) { return js_base64.decode(a); }";
+            string code = url编码_base64 + "  return jm解码Base64('" + js文本(欲解码字符串) + "');";
+            return eval(code).ToString();
+        }
+
+        public static string dn电脑utf8_文本_中文数字混输在war3有问题(string 欲编码字符串)
+        {
+            string url编码_base64 = "function dn电脑utf8_文本_中文数字混输在war3有问题(a) { return strToHexCharCode(a); }";
+            string code = url编码_base64 + "  return dn电脑utf8_文本_中文数字混输在war3有问题('" + js文本(欲编码字符串) + "');";
+            return eval(code).ToString();
+        }
+
+        public static string dn电脑utf8_文本(string 欲编码字符串)
+        {
+            string url编码_base64 = "function dn电脑utf8_文本(a) { return utf16to8(a); }";
+            string code = url编码_base64 + "  return dn电脑utf8_文本('" + js文本(欲编码字符串) + "');";
+            return eval(code).ToString();
+        }
+
+        public static byte[] dn电脑utf8_字节集(string 欲编码字符串)
+        {
+            欲编码字符串 = bm1编码.dn电脑utf8_文本(欲编码字符串);
+            int 字数 = 欲编码字符串.Length;
+            byte[] data字节集 = new byte[字数];
+            for (int i = 0; i < 字数; i++)
+            {
+                // Convert.ToByte throws OverflowException for any char above 255, so this relies
+                // on dn电脑utf8_文本 returning only byte-sized chars.
+                data字节集[i] = System.Convert.ToByte(欲编码字符串[i]);
+            }
+            return data字节集;
+        }
+
+        public static byte[] dn电脑gbk_字节集(string 欲编码字符串)
+        {
+            // Characters that GBK cannot represent are replaced by the encoding's default
+            // fallback, which is '?'.
+            System.Text.Encoding 编码 = System.Text.Encoding.GetEncoding("GBK");
+            var bytes = 编码.GetBytes(欲编码字符串);
+            return bytes;
+        }
+
+        public static string urlUTF8(string 欲编码字符串)
+        {
+            // encodeURIComponent percent-encodes the UTF-8 bytes of the text, so "a b" becomes
+            // "a%20b".
+            string url编码_base64 = "function urlUTF8(a) { return encodeURIComponent(a); }";
+            string code = url编码_base64 + "  return urlUTF8('" + js文本(欲编码字符串) + "');";
+            return eval(code).ToString();
+        }
+
+
+        public static string urlGBK(string 欲编码字符串)
+        {
+            // escape turns non-Latin-1 chars into %uXXXX. str2hex removes only the first "%u",
+            // because a string pattern replaces once. It then reads each four-char group as hex
+            // and turns it into one char.
+            string url编码_base64 = "function str2hex(str) { str = str.replace('%u','');var value='';for(var i = 0; i < str.length; i=i+4) {value+=String.fromCharCode(eval('0x'+str.substr(i, 4)))} return value};function urlGBK(a) { return str2hex(escape(a)) }";
+            string code = url编码_base64 + "  return urlGBK('" + js文本(欲编码字符串) + "');";
+            return eval(code).ToString();
+        }
+
+        public static string jm解码urlUTF8(string 欲解码字符串)
+        {
+            // decodeURIComponent raises an engine error on a malformed sequence such as a lone
+            // "%", and eval passes that error on to the caller.
+            string url编码_base64 = "function jm解码urlUTF8(a) { return decodeURIComponent(a); }";
+            string 解码 = url编码_base64 + "  return jm解码urlUTF8('" + js文本(欲解码字符串) + "');";
+            return eval(解码).ToString();
+        }
+
+        public static string jm解码urlGBK(string 欲解码字符串)
+        {
+            // unescape decodes both the %XX and the %uXXXX forms.
+            string url编码_base64 = "function jm解码urlGBK(a) { return unescape(a) }"; ;
+            string code = url编码_base64 + "  return jm解码urlGBK('" + js文本(欲解码字符串) + "');";
+            return eval(code).ToString();
+        }
+
+        public static string usc2到ansi(string 欲解码字符串)
+        {
+            return ""; ;
+        }
+
+
+
+        #region 全局函数
+
+        static bm1编码()
+        {
+            js引擎 = Microsoft.JScript.Vsa.VsaEngine.CreateEngine();
+        }
+
+        private static object eval(string 代码)
+        {
+            return Microsoft.JScript.Eval.JScriptEvaluate(代码, js引擎);
+        }
+
+        private static string js文本(string 文本)
+        {
+            // A null input becomes an empty literal.
+            if (文本 == null)
+            {
+                return "";
+            }
+            // Backslashes are doubled first so that the backslashes added for quotes and line
+            // breaks are not doubled again; for example, a\'b becomes a\\\'b.
+            return 文本.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
+        }
+        #endregion
+
+    }
+
+}

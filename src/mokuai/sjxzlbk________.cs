@@ -1,0 +1,45 @@
+/*
+ * Fills a CheckedListBox from a typed list by reading the title and value properties of each
+ * object by name through reflection. Each object becomes one unchecked 列表项选项卡 item holding that
+ * title and value. Both names must be public properties of the element type, and the title
+ * property must hold a string.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Reflection;
+
+namespace mokuai
+{
+    /// <summary>
+    /// 选择列表框数据
+    /// </summary>
+    public static class sjxzlbk数据_选择列表框
+    {
+        /// <summary>
+        /// 选择列表框 CheckedListBox。动态赋对象，给 文本 和 值 必须符合泛型，不能用匿名对象
+        ///  选择列表框.bdsj绑定数据( 数据源, "title") 
+        ///  选择列表框.bdsj绑定数据( 数据源, "title", "id") 
+        ///  选择列表框.bdsj绑定数据( 数据源, "title", "id", "checked") 
+        /// </summary>
+        /// <typeparam name="类名"></typeparam>
+        /// <param name="选择列表框"></param>
+        /// <param name="数据源"></param>
+        /// <param name="标题列名">显示为标题的列名</param>
+        /// <param name="值列名">标识为值的列名</param>
+        public static void bdsj绑定数据<类名>( this CheckedListBox 选择列表框, List< 类名> 数据源 , string 标题列名, string 值列名="id", string checked列标题 = "gouxuan" )
+        {
+            foreach (var 对象 in 数据源)
+            {
+                // GetProperty returns null for an unknown name, which gives a
+                // NullReferenceException here, and a title property that is not a string fails the
+                // cast.
+                string title = (string) 对象.GetType().GetProperty(  标题列名  ).GetValue(  对象, null );
+                Object 值= (Object) 对象.GetType().GetProperty(  值列名  ).GetValue(  对象, null );
+                Boolean 是否选中=false;
+                // Items are added in list order, so item positions match positions in 数据源.
+                选择列表框.Items.Add( new 列表项选项卡(  title, 值  )  , 是否选中);
+            }
+        }
+    }
+}
