@@ -1,6 +1,5 @@
 /*
- * Models a selectable entry whose text, value and string form all read back as null, so every
- * instance reads the same whatever was assigned to it.
+ * Models a selectable entry of a list or combo box: the text it shows and the value it stands for.
  */
 namespace mokuai
 {
@@ -15,37 +14,36 @@ namespace mokuai
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return text;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				text = value;
 			}
 		}
 
-		/// <summary>
-		/// Value behaves like Text: a read gives null whatever was assigned before.
-		/// </summary>
 		public object Value
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.value = value;
 			}
 		}
 
 		/// <summary>
-		/// Callers that format an item by its string form get null here, not the entry's text.
+		/// A list shows an item by its string form: the entry's text.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string ToString()
 		{
-			return null;
+			return text;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

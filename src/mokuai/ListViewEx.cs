@@ -9,11 +9,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using 易连新推送助手.binclass;
-using 易连新推送助手.easydir;
-using 易连新推送助手.js;
-using 易连新推送助手.jsp_v9;
-using 易连新推送助手运行库.easydir;
 
 namespace mokuai
 {

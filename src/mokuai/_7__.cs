@@ -5,9 +5,7 @@
 using System.Windows.Forms;
 using Microsoft.JScript;
 using System.Drawing;
-using mokuai.dz3变量;
 using Microsoft.JScript.Vsa;
-using 至尊搜索神器.mokuai;
 using System.Runtime.CompilerServices;
 namespace mokuai
 {

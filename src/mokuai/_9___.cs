@@ -3,8 +3,6 @@
  */
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using 至尊搜索神器.mokuai;
-using 至尊搜索神器.mokuai.ds_大数;
 namespace mokuai
 {
     public class yy1音乐

@@ -12,7 +12,6 @@ using JScript = Microsoft.JScript;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 
-using 静态变量类和所有公开函数;
 using System.Web;
 using System.Net.Security;
 using System.Security.Cryptography;

@@ -6,13 +6,11 @@
  * and WM_VSCROLL values belong to the vertical-scroll message. All state lives in static fields,
  * so every form and text box that uses the class shares it.
  */
-using kjbhs;
 using System;
 using System.Collections.Generic;
 using System.Runtime;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using 资源.图片.模块;
 using mokuai;
 namespace mokuai
 {

@@ -1,6 +1,6 @@
 /*
  * Fills a CheckedListBox from a typed list by reading the title and value properties of each
- * object by name through reflection. Each object becomes one unchecked 列表项选项卡 item holding that
+ * object by name through reflection. Each object becomes one unchecked ComboboxItem holding that
  * title and value. Both names must be public properties of the element type, and the title
  * property must hold a string.
  */
@@ -38,7 +38,7 @@ namespace mokuai
                 Object 值= (Object) 对象.GetType().GetProperty(  值列名  ).GetValue(  对象, null );
                 Boolean 是否选中=false;
                 // Items are added in list order, so item positions match positions in 数据源.
-                选择列表框.Items.Add( new 列表项选项卡(  title, 值  )  , 是否选中);
+                选择列表框.Items.Add( new ComboboxItem { Text = title, Value = 值 }  , 是否选中);
             }
         }
     }

@@ -12,8 +12,6 @@ using Microsoft.VisualBasic;
 using System;
 using System.IO;
 using System.Media;
-using EncoderNumber;
-using wojmd窗口;
 using mokuai;
 #endregion
 namespace mokuai

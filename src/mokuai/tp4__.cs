@@ -14,8 +14,6 @@ using System;
 using System.IO;
 using System.Media;
 using System.Net;
-using EncoderNumber;
-using wojmd窗口;
 using mokuai;
 #endregion
 namespace mokuai

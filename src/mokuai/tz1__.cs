@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System;
 using System.Media;
-using EncoderNumber;
-using wojmd窗口;
 using mokuai;
 #endregion
 namespace mokuai

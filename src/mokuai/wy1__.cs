@@ -10,7 +10,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Web.Configuration;
 using System.Windows.Forms;
-using 至尊搜索神器;
 using mokuai;
 
 namespace mokuai

@@ -7,8 +7,6 @@
  */
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using mokuai.dz1调试;
-using 至尊搜索神器.mokuai;
 namespace mokuai
 {
     public class xz1下载

@@ -8,9 +8,6 @@
  */
 using System;
 using System.Windows.Forms;
-using mokuai.dz5多线程;
-using mokuai.dz2右下角提醒;
-using ppp;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;

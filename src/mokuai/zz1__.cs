@@ -6,15 +6,9 @@
  * caller passes in. Members without one read the static results that sfpp是否匹配_正则 last stored, so
  * sfpp是否匹配_正则 must run before them.
  */
-using dyndllimport;
-using mitalin.订阅.c;
 using System;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using 易连新推送助手.js;
-using 易连新推送助手.jsp_v11;
-using 易连新推送助手运行库.binclass;
-using 易连新推送助手运行库.dynamiclib;
 
 namespace mokuai
 {
