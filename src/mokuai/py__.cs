@@ -2,8 +2,9 @@
  * Encodes and decodes text by building a small JScript snippet and evaluating it in one shared
  * engine. Each snippet is a function definition plus a call that passes the input as a
  * single-quoted literal. js文本 escapes the input so it stays one literal, eval runs the snippet,
- * and the result is turned into a string. GBK bytes come straight from .NET instead of from the
- * engine.
+ * and the result is turned into a string. The functions the snippets call (js_base64, utf16to8,
+ * strToHexCharCode) come from bm1编码.js, embedded in the library and run once in the engine by the
+ * static constructor. GBK, which the engine does not know, comes straight from .NET instead.
  */
 using System;
 using System.CodeDom.Compiler;
@@ -90,12 +91,8 @@ namespace mokuai
 
         public static string urlGBK(string 欲编码字符串)
         {
-            // escape turns non-Latin-1 chars into %uXXXX. str2hex removes only the first "%u",
-            // because a string pattern replaces once. It then reads each four-char group as hex
-            // and turns it into one char.
-            string url编码_base64 = "function str2hex(str) { str = str.replace('%u','');var value='';for(var i = 0; i < str.length; i=i+4) {value+=String.fromCharCode(eval('0x'+str.substr(i, 4)))} return value};function urlGBK(a) { return str2hex(escape(a)) }";
-            string code = url编码_base64 + "  return urlGBK('" + js文本(欲编码字符串) + "');";
-            return eval(code).ToString();
+            // Percent-encodes the GBK bytes of the text, so "中 a" becomes "%d6%d0+a".
+            return HttpUtility.UrlEncode(欲编码字符串, System.Text.Encoding.GetEncoding("GBK"));
         }
 
         public static string jm解码urlUTF8(string 欲解码字符串)
@@ -109,15 +106,16 @@ namespace mokuai
 
         public static string jm解码urlGBK(string 欲解码字符串)
         {
-            // unescape decodes both the %XX and the %uXXXX forms.
-            string url编码_base64 = "function jm解码urlGBK(a) { return unescape(a) }"; ;
-            string code = url编码_base64 + "  return jm解码urlGBK('" + js文本(欲解码字符串) + "');";
-            return eval(code).ToString();
+            // Decodes the %XX bytes as GBK, "+" as a space, and the %uXXXX form too.
+            return HttpUtility.UrlDecode(欲解码字符串, System.Text.Encoding.GetEncoding("GBK"));
         }
 
         public static string usc2到ansi(string 欲解码字符串)
         {
-            return ""; ;
+            // The UCS-2 form that escape gives (%uXXXX, %XX) or \uXXXX back to text.
+            string url编码_base64 = "function usc2到ansi(a) { return unescape(a.replace(/\\\\u/g, '%u')); }";
+            string code = url编码_base64 + "  return usc2到ansi('" + js文本(欲解码字符串) + "');";
+            return eval(code).ToString();
         }
 
 
@@ -127,6 +125,10 @@ namespace mokuai
         static bm1编码()
         {
             js引擎 = Microsoft.JScript.Vsa.VsaEngine.CreateEngine();
+            using (System.IO.StreamReader 脚本 = new System.IO.StreamReader(typeof(bm1编码).Assembly.GetManifestResourceStream("bm1编码.js")))
+            {
+                eval(脚本.ReadToEnd());
+            }
         }
 
         private static object eval(string 代码)
