@@ -1,6 +1,6 @@
 /*
- * Returns a configuration path string and writes a start trace line and an end trace line through
- * the scanner's static output method.
+ * Returns the path of the 365 config file, in the config folder beside the program, and writes a
+ * start trace line and an end trace line through the scanner's static output method.
  */
 using Maticsoft.DBUtility;
 using System.Windows.Forms;
@@ -24,7 +24,7 @@ namespace mokuai
             // both trace lines.
             mokuai.scp输出檔案扫描器.cs输出1行_运行跟踪_静态(System.Reflection.MethodInfo.GetCurrentMethod().Name + "()       调用开始...");
             mokuai.scp输出檔案扫描器.cs输出1行_运行跟踪_静态(System.Reflection.MethodInfo.GetCurrentMethod().Name + "()       调用结束！");
-            return "";
+            return 模块.dg脚本.c此脚本所在目录 + "config" + System.IO.Path.DirectorySeparatorChar + "365.ini";
         }
         #endregion
     }

@@ -1,6 +1,6 @@
 /*
- * Declares a regex sub-match lookup over fetched page source that returns null for every page
- * source, pattern or empty-source message it is given.
+ * A regex sub-match lookup over fetched page source: the first sub-match of the first match, or the
+ * given message when the source is empty.
  */
 using System.CodeDom.Compiler;
 using System.Windows.Forms;
@@ -24,7 +24,8 @@ namespace mokuai
         public static string qzppwb取子匹配文本1(string 返回源码, string 正则
            , string 提示信息_源码为空)
         {
-            return null;
+            if (string.IsNullOrEmpty(返回源码)) { return 提示信息_源码为空; }
+            return System.Text.RegularExpressions.Regex.Match(返回源码, 正则, System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value;
         }
 
     }

@@ -1,6 +1,5 @@
 /*
- * Newline and tab text is exposed as static properties on an instantiable class, and both getters
- * return null.
+ * Newline ("\r\n") and tab text is exposed as static properties on an instantiable class.
  */
 namespace mokuai
 {
@@ -10,14 +9,14 @@ namespace mokuai
 		{
 			get
 			{
-				return null;
+				return "\r\n";
 			}
 		}
         public static string tabfTAB符
 		{
 			get
 			{
-				return null;
+				return "\t";
 			}
 		}
 		public fh1符号()

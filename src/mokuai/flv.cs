@@ -2,8 +2,8 @@
  * Process-wide static state for threaded video downloading: the worker threads, the xz4下载
  * instances, segment and sub-video counters, a complete-video flag, and the chosen source (入口) and
  * inner source (入口内部). Every member is static, so all callers share one copy of this state. The
- * static constructor sets the counters and lists before first use. The thread-ending and index
- * members return fixed values without touching the lists.
+ * static constructor sets the counters and lists before first use. A thread's index is its place in
+ * xcsz线程数组, and the xz4下载 at the same place in xzslsz下载实例数组 is its download.
  */
 using System.Collections.Generic;
 using System.Threading;
@@ -47,35 +47,49 @@ namespace mokuai
 		{
 			get
 			{
-				return 0;
+				return qxcsy取线程索引();
 			}
 		}
 		public static bool sfyztxc是否有暂停线程
 		{
 			get
 			{
-				return true;
+				return xcsz线程数组.Exists(线程 => (线程.ThreadState & ThreadState.Suspended) != 0);
 			}
 		}
+        /// <summary>
+        /// Closes the streams of download i first, so a thread that ends itself has freed them too.
+        /// </summary>
         public static void jsxc结束线程_释放文件流(int i)
 		{
+			xzslsz下载实例数组[i].文件流?.Close();
+			xzslsz下载实例数组[i].netStream?.Close();
+			xcsz线程数组[i].Abort();
 		}
         /// <summary>
         /// This is an extension method, so any Thread can call 线程.jsxc结束线程_释放文件流() directly.
         /// </summary>
         public static void jsxc结束线程_释放文件流(this Thread 线程)
 		{
+			jsxc结束线程_释放文件流(qxcsy取线程索引(线程));
 		}
         public static void jssyxc结束所有线程_非线程()
 		{
+			for (int i = 0; i < xcsz线程数组.Count; i++)
+			{
+				jsxc结束线程_释放文件流(i);
+			}
 		}
         public static int qxcsy取线程索引()
 		{
-            return default(int);
+            return qxcsy取线程索引(Thread.CurrentThread);
 		}
+        /// <summary>
+        /// -1 when the thread is not in xcsz线程数组.
+        /// </summary>
         public static int qxcsy取线程索引(Thread 线程)
 		{
-            return default(int);
+            return xcsz线程数组.IndexOf(线程);
 		}
 		/// <summary>
 		/// The property is backed by rk入口值, which holds w无, the zero value, until it is set.

@@ -3,8 +3,9 @@
  * container's Name followed by 宽, and saves the new position whenever the user moves a splitter.
  * dxpz读写配置_分割线位置 only reads and applies a value. It chooses between the stored value, the caller's
  * default and, for most containers, a cap taken from the container's Height. The two 写在load
- * methods read and apply a value, set the splitter to one pixel wide and attach a ds handler that
- * writes SplitX back through cdcz写缓存数据. The three panel methods hide or show Panel1 or Panel2 and
+ * methods apply the stored value (or, with nothing stored, the default or the current distance), set
+ * the splitter to one pixel wide and attach to every container a ds handler that writes SplitX back
+ * through cdcz写缓存数据. The three panel methods hide or show Panel1 or Panel2 and
  * treat a MinSize of 0 as the mark that a panel is hidden, so any other code that sets those
  * MinSize values changes what they consider hidden.
  */
@@ -182,9 +183,9 @@ namespace mokuai
 
      /// <summary>
      /// Runs on form load for each container with its matching default string. Both arrays are
-     /// indexed together, so 默认宽度_数组 must be at least as long as 分割容器_数组. A stored value is
-     /// applied, the splitter is set to one pixel wide and a ds handler is attached so later drags
-     /// are saved. Every call attaches one more handler per container.
+     /// indexed together, so 默认宽度_数组 must be at least as long as 分割容器_数组. The stored value, or
+     /// the default when nothing is stored, is applied, the splitter is set to one pixel wide and a ds
+     /// handler is attached so later drags are saved. Every call attaches one more handler per container.
      /// </summary>
      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
      public static void dqbcfgx读取保存分割线_写在load(Form this窗口,SplitContainer[] 分割容器_数组, string[]默认宽度_数组)
@@ -202,8 +203,7 @@ namespace mokuai
                     string d = mokuai.exe激活锁定_数据库.dqsj读取数据(分割容器_数组[i].Name + "宽");
                     if (d == "" || d == null)
                     {
-                        分割容器_数组[i].SplitterDistance = 30;
-                        return;
+                        d = "30";
                     }
                         分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
                         分割容器_数组[i].SplitterWidth = 1;
@@ -218,8 +218,7 @@ namespace mokuai
                     {
                         // Any other default string is parsed with Convert.ToInt32 and used when
                         // nothing is stored.
-                        分割容器_数组[i].SplitterDistance = Convert.ToInt32(默认宽度_数组[i]);
-                        return;
+                        d = 默认宽度_数组[i];
                     }
                     分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
                     分割容器_数组[i].SplitterWidth = 1;
@@ -244,11 +243,11 @@ namespace mokuai
             for (int i = 0; i < 分割容器_数组.Length; i++)
             {
                     // Same flow as the method above, but with no default: a container with no
-                    // stored value keeps its existing distance and gets no handler.
+                    // stored value keeps its existing distance, and gets the handler too.
                     string d = mokuai.exe激活锁定_数据库.dqsj读取数据(分割容器_数组[i].Name + "宽");
                     if (d == "" || d == null)
                     {
-                        return;
+                        d = 分割容器_数组[i].SplitterDistance.ToString();
                     }
                         分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
                         分割容器_数组[i].SplitterWidth = 1;

@@ -1,5 +1,5 @@
 /*
- * Checks a window's drag event arguments and answers with a single bool.
+ * Checks a window's drag event arguments and answers with a single bool: whether files are dragged in.
  */
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -11,7 +11,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool sftrwj是否拖入文件(DragEventArgs e)
         {
-            return false;
+            return e.Data.GetDataPresent(DataFormats.FileDrop);
         }
     }
 }

@@ -25,15 +25,16 @@ namespace mokuai
         /// </summary>
         public static void dbdtpdtpk读本地图片到图片框_适应图片框_提前判断是否图片(this PictureBox 图片框, String 图片所在_本地)
         {
-            // sftp是否图片_是否存在 always returns true, so this guard never returns early, and a missing
-            // file shows up as an exception from Image.FromFile.
+            // A missing file, or one that is not a picture, leaves the box as it was.
             if (sftp是否图片_是否存在(图片所在_本地) == false) { return; }
             图片框.Image = Image.FromFile(图片所在_本地);
             图片框.SizeMode = PictureBoxSizeMode.StretchImage;
         }
         public static bool sftp是否图片_是否存在(String 图片所在)
         {
-            return true;
+            if (!File.Exists(图片所在)) { return false; }
+            try { using (Image.FromFile(图片所在)) { return true; } }
+            catch { return false; }
         }
         #region  dwltpdtpk读网络图片到图片框_适应图片框_不阻塞......
         /// <summary>

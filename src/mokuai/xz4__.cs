@@ -129,13 +129,25 @@ namespace mokuai
             }
             dstTimer.Enabled = false;
         }
+        /// <summary>
+        /// Once a second: the percentage downloaded, and the speed in KB per second since the start.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void jsq计时器_Tick(object sender, EventArgs e)
         {
+            timez++;
+            xzsd下载速度 = (int)(count / 1024 / timez);
+            xzjd下载进度 = (int)(count * 100 / mlwjdx);
         }
+        /// <summary>
+        /// A WebClient's progress: the percentage, and the bytes that jsq计时器_Tick turns into speed.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void xzjdgb下载进度改变(object sender, DownloadProgressChangedEventArgs e)
         {
+            count = e.BytesReceived;
+            mlwjdx = e.TotalBytesToReceive;
+            xzjd下载进度 = e.ProgressPercentage;
         }
         public int xzsd下载速度 { get; set; }
         public int xzjd下载进度 { get; set; }
