@@ -264,6 +264,7 @@ namespace mokuai
             public IntPtr hwndMenuOwner;//线程菜单所有者窗体
             public IntPtr hwndMoveSize;//线程移动大小窗体
             public IntPtr hwndCaret;//线程脱字符窗体
+            public 矩形区域 rcCaret;//脱字符矩形
         };
 
         /// <summary>
@@ -272,26 +273,63 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static GUITHREADINFO? GetGuiThreadInfo(IntPtr hwnd)
         {
+            GUITHREADINFO 信息 = new GUITHREADINFO();
+            信息.cbSize = Marshal.SizeOf(信息);
+            if (GetGUIThreadInfo(GetWindowThreadProcessId(hwnd, IntPtr.Zero), ref 信息))
+            {
+                return 信息;
+            }
             return null;
         }
 
+        /// <summary>
+        /// WM_SETTEXT to the focused control of the foreground window: the text replaces its own.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswb发送文本(string text)
         {
+            GUITHREADINFO? 信息 = GetGuiThreadInfo(GetForegroundWindow());
+            if (信息 != null)
+            {
+                SendMessage(信息.Value.hwndFocus, 0x000C, IntPtr.Zero, text);
+            }
         }
 
         /// <summary>
-        /// The last two parameters are optional, so omitted ones arrive as null and true.
+        /// The last two parameters are optional, so omitted ones arrive as null and true. With no
+        /// such control the named processes are ended; when success is judged, the click (BM_CLICK)
+        /// is repeated, up to three times, while the control is still there.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void djkj点击控件(IntPtr 父窗口句柄, string 控件标题, string 没找到控件句柄结束的进程_不带扩展名 = null, bool 是否判断点击成功 = true) //点击控件
         {
+            IntPtr 控件句柄 = qkjjb取控件句柄(父窗口句柄, 控件标题);
+            if (控件句柄 == IntPtr.Zero && 没找到控件句柄结束的进程_不带扩展名 != null)
+            {
+                foreach (Process 进程 in Process.GetProcessesByName(没找到控件句柄结束的进程_不带扩展名))
+                {
+                    进程.Kill();
+                }
+            }
+            for (int 次数 = 0; 次数 < 3 && 控件句柄 != IntPtr.Zero; 次数++)
+            {
+                cfjsl重复激活延时(父窗口句柄);
+                SendMessage(控件句柄, 0x00F5, IntPtr.Zero, IntPtr.Zero);
+                控件句柄 = 是否判断点击成功 ? qkjjb取控件句柄(父窗口句柄, 控件标题) : IntPtr.Zero;
+            }
         }
 
+        /// <summary>
+        /// Brings the window to the foreground, trying again after a pause while it is not there yet.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void cfjsl重复激活延时(IntPtr a)
         {
-
+            for (int 次数 = 0; 次数 < 3 && GetForegroundWindow() != a; 次数++)
+            {
+                SetForegroundWindow(a);
+                System.Threading.Thread.Sleep(50);
+            }
         }
         #region 发送文本到焦点  
         /// <summary>
@@ -299,37 +337,78 @@ namespace mokuai
         /// </summary>
         /// <param name="句柄">窗口句柄</param>
         /// <param name="待发送文本">要输入的文本</param>
+        /// <remarks>Types the text into the focused control of the window's thread, one WM_CHAR per character.</remarks>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点(IntPtr 句柄, string 待发送文本)  // 发送文本到 焦点
         {
-          
-
+            GUITHREADINFO? 信息 = GetGuiThreadInfo(句柄);
+            if (信息 == null)
+            {
+                return;
+            }
+            foreach (char 字 in 待发送文本)
+            {
+                SendMessage(信息.Value.hwndFocus, 0x0102, (IntPtr)字, IntPtr.Zero);
+            }
         }
 
         #region 游戏输不了
+        /// <summary>
+        /// Typed into the foreground window's focus as messages, which games do not read.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_游戏输不了(string 待发送文本)
         {
+            fswbdjd发送文本到焦点(GetForegroundWindow(), 待发送文本);
         }
         #endregion
         #region 测试_追加模式
+        /// <summary>
+        /// The caret of the foreground window's focused control goes to the end (EM_SETSEL) and the
+        /// text is added there (EM_REPLACESEL).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_测试_追加模式(string 待发送文本)
         {
+            GUITHREADINFO? 信息 = GetGuiThreadInfo(GetForegroundWindow());
+            if (信息 != null)
+            {
+                SendMessage(信息.Value.hwndFocus, 0x00B1, (IntPtr)int.MaxValue, (IntPtr)int.MaxValue);
+                SendMessage(信息.Value.hwndFocus, 0x00C2, IntPtr.Zero, 待发送文本);
+            }
         }
         #endregion 测试_追加模式
 
         #region 中文乱码
+        /// <summary>
+        /// WM_CHAR per character to this thread's focus through the ANSI SendMessage, so on Windows
+        /// characters past the code page (Chinese) come out garbled.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_中文乱码(string 待发送文本)
         {
+            int 焦点句柄 = qjd取焦点_返回焦点句柄();
+            foreach (char 字 in 待发送文本)
+            {
+                SendMessage(焦点句柄, 0x0102, 字, null);
+            }
         }
         #endregion 
 
+        /// <summary>
+        /// Pastes through the clipboard with the given key and modifiers (jp1键盘.KeyModifiers values),
+        /// a space added when the text's UTF-8 byte count is odd; the clipboard's text can be put back.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_utf8_全角_奇数加空格(string 待发送文本, byte 键代码, Int32 功能键值, bool 是否还原原剪贴板内容 = false)  //发送文本到焦点
         {
-           
+            string 原剪贴板内容 = Clipboard.GetText();
+            Clipboard.SetText(Encoding.UTF8.GetByteCount(待发送文本) % 2 == 1 ? 待发送文本 + " " : 待发送文本);
+            jp1键盘.mnaj模拟按键((jp1键盘.KeyModifiers)功能键值 + "+" + (Keys)键代码);
+            if (是否还原原剪贴板内容 && 原剪贴板内容.Length > 0)
+            {
+                Clipboard.SetText(原剪贴板内容);
+            }
         }
        
         /// <summary>
@@ -341,7 +420,9 @@ namespace mokuai
         {
             try
             {
-                return 0;
+                int 进程id;
+                hqckgl获取窗口关联(窗口句柄.ToInt32(), out 进程id);
+                return 进程id;
             }
             catch (Exception)
             { throw; }
@@ -350,12 +431,13 @@ namespace mokuai
 
 
         /// <summary>
-        /// 类名 defaults to null when the caller passes only a title.
+        /// 类名 defaults to null when the caller passes only a title. Searches the desktop's
+        /// top-level windows through the int overload: the IntPtr? one cannot be marshalled.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjb取窗口句柄_null参数传不了(string 标题, string 类名 = null) // 取窗口句柄
         {
-                return IntPtr.Zero;
+                return FindWindowExA(IntPtr.Zero, 0, 类名, 标题);
         }
       
         //取窗口句柄(标题,类名)
@@ -365,7 +447,7 @@ namespace mokuai
             try
             {
                 
-                return IntPtr.Zero;
+                return FindWindow(类名, 标题);
             }
             catch (Exception)
             {
@@ -378,19 +460,21 @@ namespace mokuai
         public static IntPtr qckjbjh取窗口句柄_激活_桌面不为0()
         {
            
-                return IntPtr.Zero;
+                return GetForegroundWindow();
         }
 
         /// <summary>
-        /// The catch returns IntPtr.Zero instead of rethrowing, so callers get zero both for an
-        /// exception and for no result.
+        /// Zero when the foreground window belongs to explorer (the desktop, but also its folder
+        /// windows). The catch returns IntPtr.Zero instead of rethrowing, so callers get zero both
+        /// for an exception and for no result.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjbjh取窗口句柄_激活_桌面为0_判断进程有问题_视频全屏居然也为0()
         {
            try
             {
-                return IntPtr.Zero;
+                IntPtr 窗口句柄 = GetForegroundWindow();
+                return 窗口句柄.sfsyjc是否属于进程("explorer") ? IntPtr.Zero : 窗口句柄;
             }
             catch (Exception)
             {
@@ -406,7 +490,7 @@ namespace mokuai
         {
             try
             {
-                return IntPtr.Zero;
+                return GetTopWindow(IntPtr.Zero);
             }
             catch (Exception)
             {
@@ -417,13 +501,17 @@ namespace mokuai
 
 
         // 取窗口句柄(窗口句柄) 
+        // The outermost parent: the handle itself when it has none.
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjb取窗口句柄_父窗口(IntPtr 窗口句柄)// 取窗口句柄
         {
             try
             {
-              
-                    return IntPtr.Zero;
+                while (GetParent(窗口句柄) != IntPtr.Zero)
+                {
+                    窗口句柄 = GetParent(窗口句柄);
+                }
+                return 窗口句柄;
             }
             catch (Exception)
             {
@@ -438,7 +526,7 @@ namespace mokuai
             {
                
 
-                return IntPtr.Zero;
+                return FindWindowExA(父窗口句柄, 0, null, 控件标题);
             }
             catch (Exception)
             {
@@ -454,7 +542,9 @@ namespace mokuai
         {
             try
             {
-                return null;
+                StringBuilder 标题 = new StringBuilder(512);
+                GetWindowText(窗口句柄, 标题, 标题.Capacity);
+                return 标题;
             }
             catch (Exception)
             {
@@ -469,7 +559,9 @@ namespace mokuai
         {
             try
             {
-                return null;
+                StringBuilder 类名 = new StringBuilder(256);
+                GetClassName(窗口句柄, 类名, 类名.Capacity);
+                return 类名.ToString();
             }
             catch (Exception)
             {
@@ -482,12 +574,14 @@ namespace mokuai
 
 
         //取进程名
+        // With names given, the name only when it is one of them (case counts), else null.
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string qjcm取进程名(this IntPtr 窗口句柄, params string[] 进程名_不带exe)
         {
             try
             {
-                return null;
+                string 进程名 = Process.GetProcessById(窗口句柄.qckpid取窗口PID()).ProcessName;
+                return 进程名_不带exe.Length == 0 || Array.IndexOf(进程名_不带exe, 进程名) >= 0 ? 进程名 : null;
             }
             catch (Exception)
             {
@@ -503,8 +597,7 @@ namespace mokuai
         {
             try
             {
-                rc = new 矩形区域();
-                return IntPtr.Zero;
+                return (IntPtr)GetWindowRect(hwnd, out rc);
             }
             catch
             {
@@ -519,7 +612,7 @@ namespace mokuai
         public static bool sfjhzm是否激活桌面()
         {
            
-                return true;
+                return qckjbjh取窗口句柄_激活_桌面为0_判断进程有问题_视频全屏居然也为0() == IntPtr.Zero;
 
            
         }
@@ -528,7 +621,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfwzd是否无遮挡(this Form this窗口)
         {
-            return true;
+            return GetForegroundWindow() == this窗口.Handle || sfzd是否置顶(this窗口.Handle);
         }
 
 
@@ -536,14 +629,14 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfzd是否置顶(IntPtr 窗口句柄)//判断窗口 置顶 状态
         {
-            return true;
+            return (GetWindowLongA(窗口句柄, -20) & 0x8) != 0;//WS_EX_TOPMOST
         }
 
         //判断是否顶层
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfdc是否顶层_有问题(this Form this窗口)
         {
-                return true;
+                return qckjbdc取窗口句柄_顶层_问题() == this窗口.Handle;
         }
           
 
@@ -552,7 +645,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfzxh是否最小化(this IntPtr 句柄)
         {
-            return true;
+            return (GetWindowLongA(句柄, -16) & 0x20000000) != 0;//WS_MINIMIZE
 
           
         }
@@ -568,7 +661,8 @@ namespace mokuai
         {
             try
             {
-                return true;
+                string 进程名 = 窗口句柄.qjcm取进程名();
+                return Array.Exists(进程名_不区分大小写, 名 => string.Equals(名, 进程名, StringComparison.OrdinalIgnoreCase));
             }
             catch (Exception)
             {
@@ -579,14 +673,24 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zdqdck置顶前端窗口_已置顶取消()
         {
-          
+            IntPtr 窗口句柄 = GetForegroundWindow();
+            SetWindowPos(窗口句柄, sfzd是否置顶(窗口句柄) ? -2 : -1, 0, 0, 0, 0, 0x0003);//HWND_NOTOPMOST : HWND_TOPMOST, SWP_NOSIZE | SWP_NOMOVE
         }
 
+        [DllImport("user32.dll")]
+        private static extern IntPtr SetFocus(IntPtr hWnd);
+
         //设置输入焦点函数
+        // This thread's input is attached to the window's thread for the SetFocus call, then detached.
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Int32 zsrjd置输入焦点_返回焦点句柄_QQ无法置焦点(IntPtr 句柄)
         {
-            return 0;           //返回句柄
+            int 线程id = hqckgl获取窗口关联(句柄.ToInt32(), 0);
+            jcgl进程关联(hqsbf获取识别符(), 线程id, 1);
+            SetFocus(句柄);
+            int 焦点句柄 = qjd取焦点_返回焦点句柄();
+            jcgl进程关联(hqsbf获取识别符(), 线程id, 0);
+            return 焦点句柄;           //返回句柄
         }
 
         //设置窗口标题函数
@@ -595,7 +699,7 @@ namespace mokuai
         {
             try
             {
-
+                SetWindowText(句柄.ToInt32(), str);
             }
             catch (Exception)
             {
@@ -607,6 +711,11 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zjd置焦点(IntPtr 句柄)//置焦点
         {
+            if (句柄.sfzxh是否最小化())
+            {
+                hy还原(句柄);
+            }
+            SetForegroundWindow(句柄);
         }
 
         /// <summary>
@@ -616,11 +725,16 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void tdxxzs投递消息整数(IntPtr hwnd, int msg, uint wParam, long lParam)
         {
+            PostMessage(hwnd, msg, wParam, lParam);
         }
 
+        /// <summary>
+        /// Posts WM_CLOSE.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void gb关闭(IntPtr 窗口句柄)
         {
+            tdxxzs投递消息整数(窗口句柄, 0x0010, 0, 0);
         }
 
         /// <summary>
@@ -629,6 +743,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void qdxszdjc前端显示指定进程(Process 进程实例)
         {
+            zjd置焦点(进程实例.MainWindowHandle);
         }
     }
 }

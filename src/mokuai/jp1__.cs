@@ -155,9 +155,13 @@ namespace mokuai
             return Clipboard.GetText();
         }
 
+        /// <summary>
+        /// The hot key text of the grid's current row (its first cell) is among the registered
+        /// shortcut texts.
+        /// </summary>
         public static bool sfyzc是否已注册(DataGridView 新列表框)
         {
-            return true;
+            return 新列表框.CurrentRow != null && yzcdkjwbsz已注册的快捷文本数组.Contains(System.Convert.ToString(新列表框.CurrentRow.Cells[0].Value));
         }
 
         /// <summary>
@@ -474,10 +478,29 @@ namespace mokuai
         }
 
         /// <summary>
-        /// 置于load同级
+        /// 置于load同级: from then on every WM_HOTKEY the program's message loop gets leaves its
+        /// virtual-key code in lsbcjdm临时保存键代码, before the window's own handling. Only the first
+        /// call after start-up adds the filter.
         /// </summary>
         public static void rjsj热键事件_置于load同级()
         {
+            if (_是否刚启动程序)
+            {
+                _是否刚启动程序 = false;
+                Application.AddMessageFilter(new rjxxglq热键消息过滤器());
+            }
+        }
+
+        class rjxxglq热键消息过滤器 : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg == 0x0312)//WM_HOTKEY: lParam's high word is the key
+                {
+                    _临时保存键代码 = (byte)((long)m.LParam >> 16);
+                }
+                return false;
+            }
         }
 
 
@@ -818,8 +841,73 @@ namespace mokuai
             }
         }
 
+        static readonly Random 随机 = new Random();
+        static readonly string[] QQ表情 = { "/微笑", "/撇嘴", "/色", "/发呆", "/得意", "/害羞", "/调皮", "/呲牙" };
+        static readonly string[] 旺旺表情 = { "/:^_^", "/:^$^", "/:Q", "/:815", "/:809", "/:^O^" };
+        static readonly string[] 微信表情 = { "[微笑]", "[撇嘴]", "[色]", "[发呆]", "[得意]", "[害羞]", "[调皮]", "[呲牙]" };
+
+        /// <summary>
+        /// 热键标志 is a registered hot key value; the registered shortcut text at the same index
+        /// names the grid row (first cell) whose second cell is the message. Its placeholders are
+        /// filled (【时间】 and the 【{'6'-'15'}…】 forms of the templates above), the asked extras
+        /// added (a random QQ, 旺旺 or 微信 emoticon; the foreground window's title after the chosen
+        /// separator). It goes into the foreground window's focus: all of it replaced first in
+        /// overwrite mode; through the clipboard fixed for the listed programs or in paste mode,
+        /// else typed; then Tab, Enter and WM_CLOSE to that window as asked. The row is selected
+        /// on 选择页, the message shown in 组合框, and a locked hot key joins the locked lists.
+        /// </summary>
         public static void yjqgn一键全功能(Form this窗口, DataGridView 新列表框, int 热键标志, bool 是否锁定, bool 是否追加QQ随机表情, bool 是否追加QQ名称, ComboBox 组合框_分割符, bool 是否追加旺旺随机表情, bool 是否追加微信随机表情, bool 是否覆盖模式, bool 粘贴模式, bool 是否接tab, bool 是否接回车, bool 是否关闭, TabControl 选择夹, TabPage 选择页, ComboBox 组合框, string[] 修正编码的程序)
         {
+            int 序号 = yzcdrjzsz已注册的热键值数组.IndexOf(热键标志);
+            string 快捷文本 = 序号 < 0 ? null : yzcdkjwbsz已注册的快捷文本数组[序号];
+            DataGridViewRow 行 = 新列表框.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => 快捷文本 != null && 快捷文本.Equals(r.Cells[0].Value));
+            if (行 == null)
+            {
+                return;
+            }
+            string 内容 = System.Convert.ToString(行.Cells[1].Value);
+            替换喊话内容_随机数字(ref 内容, "【{'6'-'15'}数字】");
+            替换喊话内容_随机汉字(ref 内容, "【{'6'-'15'}汉字】");
+            替换喊话内容_随机字母和数字(ref 内容, "【{'6'-'15'}字母和数字】");
+            替换喊话内容_随机字母(ref 内容, "【{'6'-'15'}字母】");
+            替换喊话内容_随机空格(ref 内容, "【{'6'-'15'}空格】");
+            替换喊话内容_随机数量字母和数字(ref 内容, "【{'6'-'15'}字母和数字个】");
+            替换喊话内容_随机数量汉字(ref 内容, "【{'6'-'15'}汉字字】");
+            替换喊话内容_随机数量数字(ref 内容, "【{'6'-'15'}数字字】");
+            替换喊话内容_随机数量字母(ref 内容, "【{'6'-'15'}字母个】");
+            替换喊话内容_时间(ref 内容, "【时间】");
+            IntPtr 前台窗口 = ck1窗口.GetForegroundWindow();
+            if (是否追加QQ随机表情) 内容 += QQ表情[随机.Next(QQ表情.Length)];
+            if (是否追加旺旺随机表情) 内容 += 旺旺表情[随机.Next(旺旺表情.Length)];
+            if (是否追加微信随机表情) 内容 += 微信表情[随机.Next(微信表情.Length)];
+            if (是否追加QQ名称) 内容 += 组合框_分割符.Text + ck1窗口.qbt取标题(前台窗口);
+            if (是否覆盖模式) mnzhj模拟组合键_ctrl('A', 0);
+            if (修正编码的程序 != null && 前台窗口.sfsyjc是否属于进程(修正编码的程序))
+            {
+                ck1窗口.fswbdjd发送文本到焦点_utf8_全角_奇数加空格(内容, (byte)Keys.V, (int)KeyModifiers.Ctrl, true);
+            }
+            else if (粘贴模式)
+            {
+                Clipboard.SetText(内容);
+                mnzhj模拟组合键_ctrl('V');
+            }
+            else
+            {
+                ck1窗口.fswbdjd发送文本到焦点(前台窗口, 内容);
+            }
+            if (是否接tab) mndj模拟单击(Keys.Tab);
+            if (是否接回车) mndj模拟单击(Keys.Enter);
+            if (是否关闭) ck1窗口.gb关闭(前台窗口);
+            if (是否锁定 && !ysddrjzsz已锁定的热键值数组.Contains(热键标志))
+            {
+                ysddrjzsz已锁定的热键值数组.Add(热键标志);
+                ysddrjidsz已锁定的热键id数组.Add(热键标志);
+                ysddkjwbsz已锁定的快捷文本数组.Add(快捷文本);
+                ysddgnjzsz已锁定的功能键值数组.Add(wbqgnjz文本取功能键值(快捷文本));
+            }
+            选择夹.SelectedTab = 选择页;
+            新列表框.CurrentCell = 行.Cells[0];
+            组合框.Text = 内容;
         }
 
         /// <summary>
