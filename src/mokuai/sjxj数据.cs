@@ -45,8 +45,8 @@ namespace mokuai.sjxj数据
         /// </summary>
         public static string 提交字符串无返回值(SQLiteCommand 命令)
         {
-            SQLiteParameter[] 参数 = new SQLiteParameter[命令.Parameters.Count];
-            命令.Parameters.CopyTo(参数, 0);
+            // SQLiteParameterCollection.CopyTo throws NotImplementedException: copy through Cast.
+            SQLiteParameter[] 参数 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<SQLiteParameter>(命令.Parameters));
             命令.Parameters.Clear();
             return System.Convert.ToString(sjkall数据库.zxcx执行查询_返回首行首列数据(命令.CommandText, 参数));
         }

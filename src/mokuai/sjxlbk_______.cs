@@ -128,8 +128,8 @@ namespace mokuai
                 {
                     // This runs only when a limit is given and i is at least that limit, e.g. a
                     // limit of 2 calls it for i = 2, 3 and so on, passing the table name and the
-                    // text of column 1.
-                    new mokuai.sjxj数据.bczgr保存().cczgrxx察看(表名, 新列表框.Rows[ i ].Cells[ 1 ].Value.ToString());
+                    // text of column 1 of the i-th selected row.
+                    new mokuai.sjxj数据.bczgr保存().cczgrxx察看(表名, 新列表框.Rows[ 选中的行索引[i] ].Cells[ 1 ].Value.ToString());
                 }
 
                 //List从运行时删除-数据源.RemoveAt

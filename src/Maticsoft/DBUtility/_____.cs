@@ -1,10 +1,13 @@
 /*
- * Declares a static SQLite helper, sjkall数据库, whose members as written never reach a database:
- * reference-returning queries give null, zxzsg执行增删改_返回影响总行数 gives 0, and both sfcz是否存在 overloads
- * give true. The void setup, batch and update methods return at once, and the property setters
- * store nothing, so no state carries from one call to the next and no call order is enforced. dk打开
- * and gb关闭 are extension methods on IDbConnection and leave the connection as it was. Every
- * accessor and method is marked NoInlining, so each one keeps its own stack frame.
+ * A static SQLite helper, sjkall数据库, on System.Data.SQLite. csh初始化_配置连接字符串 sets 连接字符串 from a
+ * database name: 名.db in the program's folder for sqlite, the Jet OLEDB string of 名.mdb there for mdb
+ * (only the string: the queries here are SQLite's). Each query opens its own connection from 连接字符串
+ * and takes its values as parameters; the reader closes its connection when it is closed. sfcz是否存在
+ * and qzdlsj取指定列数据 read the table named by bm表名. The batch runs on one connection and transaction:
+ * plzb1批量准备_循环外 opens and begins (sjklj数据库连接, sw事务), each z1增 / g1改 / plzbzxsql / plgx call
+ * inside the loop runs one prepared statement in it, plzx批量执行_循环外 commits and closes. dk打开 and
+ * gb关闭 are extension methods on IDbConnection. Every accessor and method is marked NoInlining, so each
+ * one keeps its own stack frame.
  */
 using System;
 using System.Collections.Generic;
@@ -26,8 +29,7 @@ namespace Maticsoft.DBUtility
         #region 变量
         #region  连接字符串
         /// <summary>
-        /// Backing slot named for the connection string; neither accessor of 连接字符串 reads or writes
-        /// it, so its value stays at the default null.
+        /// Backing slot of 连接字符串.
         /// </summary>
         private static string _lianjiezifuc;
         /// <summary>
@@ -40,34 +42,28 @@ namespace Maticsoft.DBUtility
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                // Always null, whatever was assigned earlier; code that builds a connection from
-                // this property or logs it must handle null.
-                return null;
+                return _lianjiezifuc;
             }
-            // The setter body is empty: an assignment is accepted and dropped, so a later read
-            // still yields null rather than the assigned text.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                _lianjiezifuc = value;
             }
         }
         #endregion
         #region SaveDataToAccess FUNC
 
         /// <summary>
-        /// Backing slot for a table name; the bm表名 accessors do not touch it, so it keeps its
-        /// default null.
+        /// Backing slot of bm表名.
         /// </summary>
         private static string _biaoMingzifuc;
 
         /// <summary>
-        /// Slot typed for an open SQLite transaction and paired in name with sw事务; nothing shown
-        /// assigns it, so it holds null.
+        /// Backing slot of sw事务: the batch's transaction.
         /// </summary>
         private static SQLiteTransaction _sw;
         /// <summary>
-        /// Slot typed for a SQLite connection and paired with sjklj数据库连接; the code shown likewise
-        /// leaves it at null.
+        /// Backing slot of sjklj数据库连接: the batch's connection.
         /// </summary>
         private static SQLiteConnection _lj;
 
@@ -80,14 +76,12 @@ namespace Maticsoft.DBUtility
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                // Returns null for any table name set earlier, so a batch step that reads bm表名
-                // gets no table name and should check it before building SQL.
-                return null;
+                return _biaoMingzifuc;
             }
-            // Empty setter: assigning bm表名 before a batch has no lasting effect.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                _biaoMingzifuc = value;
             }
         }
         /// <summary>
@@ -95,28 +89,20 @@ namespace Maticsoft.DBUtility
         /// </summary>
         public static SQLiteTransaction sw事务
         {
-            // The getter yields null, so this property never supplies a live transaction to commit
-            // or roll back.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return null; }
-            // The setter discards the value, so passing a transaction here does not keep it alive
-            // or let later calls join it.
+            get { return _sw; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { _sw = value; }
         }
         /// <summary>
         /// 数据库连接
         /// </summary>
         public static SQLiteConnection sjklj数据库连接
         {
-            // Reading the connection gives null; calling dk打开 on that null still dispatches,
-            // because an extension call is a static call and does not dereference its receiver.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return null; }
-            // A connection assigned here is not retained, so ownership and disposal stay with the
-            // caller who created it.
+            get { return _lj; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { _lj = value; }
         }
         #endregion
         #endregion
@@ -137,6 +123,9 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void csh初始化_配置连接字符串(string 数据库名_不带mdb, sjklx数据库类型 数据库类型)
         {
+            连接字符串 = 数据库类型 == sjklx数据库类型.sqlite
+                ? "Data Source=" + 模块.dg脚本.c此脚本所在目录 + 数据库名_不带mdb + ".db"
+                : "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + 模块.dg脚本.c此脚本所在目录 + 数据库名_不带mdb + ".mdb";
         }
         #endregion
 
@@ -148,6 +137,10 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void dk打开(this System.Data.IDbConnection 数据库连接)
         {
+            if (数据库连接.State != ConnectionState.Open)
+            {
+                数据库连接.Open();
+            }
         }
         /// <summary>
         /// 普通等数据库连接  关闭
@@ -156,6 +149,7 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gb关闭(this System.Data.IDbConnection 数据库连接)
         {
+            数据库连接.Close();
         }
         #endregion
         #endregion
@@ -183,10 +177,7 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static T[] qzdlsj取指定列数据<T>(string 列标题)
         {
-            // Returns null, not an empty array, for any 列标题 and any T, so callers must null-check
-            // before reading Length or looping with foreach, either of which would throw
-            // NullReferenceException.
-            return null;
+            return zxcx执行查询_返回数组<T>("SELECT DISTINCT [" + 列标题 + "] FROM [" + bm表名 + "]", 列标题);
         }
         /// <summary>
         /// 查询出一个对象的数据
@@ -196,9 +187,16 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static ArrayList qcygdx取出一个对象的数据<T>(this SQLiteDataReader rd)
         {
-            // The reader is neither advanced nor closed here, so the caller still owns it and must
-            // dispose it; the result is null, not an empty ArrayList.
-            return null;
+            // The reader moves on one row and stays open: the caller still owns it.
+            ArrayList 数据 = new ArrayList();
+            if (rd.Read())
+            {
+                for (int i = 0; i < rd.FieldCount; i++)
+                {
+                    数据.Add(rd[i]);
+                }
+            }
+            return 数据;
         }
         /// <summary>
         /// 查询出多个对象的数据
@@ -208,9 +206,18 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<Dictionary<string, object>> qczd取出字典_数列_有问题<T>(this SQLiteDataReader rd)
         {
-            // Same contract as the single-object reader: the result is null, and the reader stays
-            // at its current position and is still owned by the caller.
-            return null;
+            // One dictionary (column name → value) per row left in the reader; the reader stays open.
+            List<Dictionary<string, object>> 数列 = new List<Dictionary<string, object>>();
+            while (rd.Read())
+            {
+                Dictionary<string, object> 字典 = new Dictionary<string, object>();
+                for (int i = 0; i < rd.FieldCount; i++)
+                {
+                    字典[rd.GetName(i)] = rd[i];
+                }
+                数列.Add(字典);
+            }
+            return 数列;
         }
 
 
@@ -224,10 +231,7 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool sfcz是否存在(string 列标题, string 被查找文本)
         {
-            // Returns true for every input, including a null or empty 被查找文本 and a column that does
-            // not exist, so a caller guarding an insert with this check always takes the exists
-            // branch.
-            return true;
+            return cz查找(列标题, 被查找文本);
         }
 
 
@@ -241,9 +245,16 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool sfcz是否存在(string 列标题, Int32 被查找数字)
         {
-            // The overload is picked by argument type: sfcz是否存在("ID", 5) lands here, while
-            // sfcz是否存在("ID", "5") goes to the string version; both report true.
-            return true;
+            return cz查找(列标题, 被查找数字);
+        }
+
+        /// <summary>
+        /// 表 bm表名 的 列标题 列中是否有 值
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static bool cz查找(string 列标题, object 值)
+        {
+            return Convert.ToInt64(zxcx执行查询_返回首行首列数据("SELECT COUNT(*) FROM [" + bm表名 + "] WHERE [" + 列标题 + "] = @值", new SQLiteParameter("@值", 值))) > 0;
         }
         #endregion
 
@@ -261,10 +272,21 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int zxzsg执行增删改_返回影响总行数(string SQLString, params SQLiteParameter[] cmdParms)
         {
-            // Returns 0 for any SQL text and any number of parameters, including none, where
-            // params yields an empty array; a caller that tests the result > 0 treats every call
-            // as having changed no rows.
-            return 0;
+            return zx执行(SQLString, cmdParms, 命令 => 命令.ExecuteNonQuery());
+        }
+
+        /// <summary>
+        /// 在自己的连接上准备 SQLString 并执行 执行函数
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static T zx执行<T>(string SQLString, SQLiteParameter[] cmdParms, Func<SQLiteCommand, T> 执行函数)
+        {
+            using (SQLiteConnection 连接 = new SQLiteConnection(连接字符串))
+            using (SQLiteCommand 命令 = new SQLiteCommand())
+            {
+                zbcs准备参数(命令, 连接, null, SQLString, cmdParms);
+                return 执行函数(命令);
+            }
         }
         #endregion
 
@@ -279,9 +301,7 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.Object zxcx执行查询_返回首行首列数据(string SQLString, params SQLiteParameter[] cmdParms)
         {
-            // Returns null, so a cast such as (int)result throws NullReferenceException, while
-            // result as string yields null and Convert.ToInt32(result) yields 0.
-            return null;
+            return zx执行(SQLString, cmdParms, 命令 => 命令.ExecuteScalar());
         }
         /// <summary>
         /// 执行查询
@@ -292,9 +312,10 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SQLiteDataReader zxcx执行查询_返回reaeder(string SQLString, params SQLiteParameter[] cmdParms)
         {
-            // A null reader: wrapping it in a using block is legal, since C# skips Dispose on
-            // null, but the first Read call throws NullReferenceException.
-            return null;
+            // Closing the reader closes its connection.
+            SQLiteCommand 命令 = new SQLiteCommand();
+            zbcs准备参数(命令, new SQLiteConnection(连接字符串), null, SQLString, cmdParms);
+            return 命令.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -308,8 +329,12 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static DataSet zxcx执行查询_返回临时数据库(string SQLString, params SQLiteParameter[] cmdParms)
         {
-            // Null DataSet; reading .Tables[0] throws, so callers should test for null first.
-            return null;
+            return zx执行(SQLString, cmdParms, 命令 =>
+            {
+                DataSet 临时数据库 = new DataSet();
+                new SQLiteDataAdapter(命令).Fill(临时数据库);
+                return 临时数据库;
+            });
         }
         /// <summary>
         /// 普通执行查询返回临时表
@@ -320,9 +345,7 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static DataTable zxcx执行查询_返回临时表(string SQLString, params SQLiteParameter[] cmdParms)
         {
-            // Null DataTable; accessing .Rows or looping over it with foreach throws
-            // NullReferenceException.
-            return null;
+            return zxcx执行查询_返回临时数据库(SQLString, cmdParms).Tables[0];
         }
 
         /// <summary>
@@ -335,9 +358,13 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static T[] zxcx执行查询_返回数组<T>(string SQLString, string 列标题)
         {
-            // Returns null for every SQL string and column title, matching qzdlsj取指定列数据<T>; no
-            // empty array is ever produced.
-            return null;
+            DataRowCollection 行集 = zxcx执行查询_返回临时表(SQLString).Rows;
+            T[] 数组 = new T[行集.Count];
+            for (int i = 0; i < 数组.Length; i++)
+            {
+                数组[i] = (T)Convert.ChangeType(行集[i][列标题], typeof(T));
+            }
+            return 数组;
         }
 
 
@@ -353,6 +380,64 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void zbcs准备参数(SQLiteCommand cmd, SQLiteConnection conn, SQLiteTransaction 事务, string sql, SQLiteParameter[] cmdParms)
         {
+            conn.dk打开();
+            cmd.Connection = conn;
+            cmd.Transaction = 事务;
+            cmd.CommandText = sql;
+            if (cmdParms != null)
+            {
+                cmd.Parameters.AddRange(cmdParms);
+            }
+        }
+
+        /// <summary>
+        /// 在批量的连接和事务中执行一条准备好的语句
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void plzx批量执行(string sql, params SQLiteParameter[] cmdParms)
+        {
+            using (SQLiteCommand 命令 = new SQLiteCommand())
+            {
+                zbcs准备参数(命令, sjklj数据库连接, sw事务, sql, cmdParms);
+                命令.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 类型 的公开属性，除去 排除列标题
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static System.Reflection.PropertyInfo[] sx属性_排除(Type 类型, string 排除列标题)
+        {
+            return Array.FindAll(类型.GetProperties(), 属性 => 属性.Name != 排除列标题);
+        }
+
+        /// <summary>
+        /// 批量中更新 表名 里 id列标题 为 id 的行：列标题数组 的列设为 待更新数据数组
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void gx更新(string 表名, string id列标题, object id, string[] 列标题数组, object[] 待更新数据数组)
+        {
+            SQLiteParameter[] 参数 = new SQLiteParameter[列标题数组.Length + 1];
+            string[] 设置 = new string[列标题数组.Length];
+            for (int i = 0; i < 列标题数组.Length; i++)
+            {
+                设置[i] = "[" + 列标题数组[i] + "] = @p" + i;
+                参数[i] = new SQLiteParameter("@p" + i, 待更新数据数组[i]);
+            }
+            参数[列标题数组.Length] = new SQLiteParameter("@id", id);
+            plzx批量执行("UPDATE [" + 表名 + "] SET " + string.Join(", ", 设置) + " WHERE [" + id列标题 + "] = @id", 参数);
+        }
+
+        /// <summary>
+        /// 批量中按 对象 的属性（除 id列标题）更新 表名 里 id 相同的行
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void gxdx更新对象(string 表名, Type 类型, object 对象, string id列标题)
+        {
+            System.Reflection.PropertyInfo[] 属性 = sx属性_排除(类型, id列标题);
+            gx更新(表名, id列标题, 类型.GetProperty(id列标题).GetValue(对象, null),
+                Array.ConvertAll(属性, 一个 => 一个.Name), Array.ConvertAll(属性, 一个 => 一个.GetValue(对象, null)));
         }
         #endregion
 
@@ -378,6 +463,15 @@ namespace Maticsoft.DBUtility
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void plzb批量准备<T>(string 表名, object 对象, string id列标题_排除列标题 = "id")
             {
+                System.Reflection.PropertyInfo[] 属性 = sx属性_排除(typeof(T), id列标题_排除列标题);
+                string[] 列 = new string[属性.Length];
+                SQLiteParameter[] 参数 = new SQLiteParameter[属性.Length];
+                for (int i = 0; i < 属性.Length; i++)
+                {
+                    列[i] = "[" + 属性[i].Name + "]";
+                    参数[i] = new SQLiteParameter("@p" + i, 属性[i].GetValue(对象, null));
+                }
+                plzx批量执行("INSERT INTO [" + 表名 + "] (" + string.Join(", ", 列) + ") VALUES (" + string.Join(", ", Array.ConvertAll(参数, 一个 => 一个.ParameterName)) + ")", 参数);
             }
         }
         #endregion
@@ -389,9 +483,8 @@ namespace Maticsoft.DBUtility
         #region 批量读数据库
         #region g1改
         /// <summary>
-        /// Nested static class reached as sjkall数据库.g1改; like those in z1增, its methods have empty
-        /// bodies and return at once, so the single-value, array, generic-object and list forms
-        /// write nothing and need no open connection or transaction.
+        /// Nested static class reached as sjkall数据库.g1改: the single-value, array, generic-object and
+        /// list forms update rows by their id column "id" inside the open batch.
         /// </summary>
         public static class g1改
         {
@@ -406,6 +499,7 @@ namespace Maticsoft.DBUtility
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void plzb1批量准备(string 表名, object id, string 列标题, object 待更新数据)
             {
+                gx更新(表名, "id", id, new[] { 列标题 }, new[] { 待更新数据 });
             }
             #endregion
             #region 1改多个
@@ -419,6 +513,7 @@ namespace Maticsoft.DBUtility
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void plzb1批量准备_数组(string 表名, object id, string[] 列标题数组, string[] 待更新数据数组)
             {
+                gx更新(表名, "id", id, 列标题数组, 待更新数据数组);
             }
             #endregion
 
@@ -435,6 +530,7 @@ namespace Maticsoft.DBUtility
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void plzbdx批量准备_对象<类名>(string 表名, 类名 被更新的对象)
             {
+                gxdx更新对象(表名, typeof(类名), 被更新的对象, "id");
             }
 
 
@@ -446,6 +542,10 @@ namespace Maticsoft.DBUtility
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void plzbsl批量准备_数列<类名>(string 表名, List<类名> 被更新的数列)
             {
+                foreach (类名 对象 in 被更新的数列)
+                {
+                    plzbdx批量准备_对象(表名, 对象);
+                }
             }
             #endregion
 
@@ -465,6 +565,9 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void plzb1批量准备_循环外()
         {
+            sjklj数据库连接 = new SQLiteConnection(连接字符串);
+            sjklj数据库连接.dk打开();
+            sw事务 = sjklj数据库连接.BeginTransaction();
         }
         /// <summary>
         /// 普通批量准备sql语句
@@ -473,6 +576,7 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void plzbzxsql批量准备执行sql(string sql)
         {
+            plzx批量执行(sql);
         }
 
         /// <summary>
@@ -482,6 +586,10 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void plzbzxsql批量准备执行sql(params string[] sql)
         {
+            foreach (string 一条 in sql)
+            {
+                plzx批量执行(一条);
+            }
         }
 
         /// <summary>
@@ -492,6 +600,7 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void plgx批量更新<T>(Object 对象, string id列标题_排除列标题)
         {
+            gxdx更新对象(bm表名, typeof(T), 对象, id列标题_排除列标题);
         }
 
         /// <summary>
@@ -500,6 +609,8 @@ namespace Maticsoft.DBUtility
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void plzx批量执行_循环外()
         {
+            sw事务.Commit();
+            sjklj数据库连接.gb关闭();
         }
         #endregion
         #endregion
