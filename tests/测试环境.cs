@@ -7,15 +7,35 @@ namespace mokuai.Tests
     static class 界面
     {
         /// <summary>
-        /// Runs 动作 on an STA thread (the clipboard and drag and drop need one), rethrowing what it throws.
+        /// One STA thread (the clipboard and drag and drop need one) that lives for the whole run and
+        /// keeps its message loop going, so what Windows Forms posts to it is never lost.
+        /// </summary>
+        static readonly Control STA控件 = 建STA线程();
+
+        static Control 建STA线程()
+        {
+            Control 控件 = null;
+            ManualResetEvent 就绪 = new ManualResetEvent(false);
+            Thread 线程 = new Thread(() =>
+            {
+                控件 = new Control();
+                控件.CreateControl();
+                就绪.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            线程.SetApartmentState(ApartmentState.STA);
+            线程.Start();
+            就绪.WaitOne();
+            return 控件;
+        }
+
+        /// <summary>
+        /// Runs 动作 on the STA thread, rethrowing what it throws.
         /// </summary>
         public static void STA(Action 动作)
         {
             Exception 错误 = null;
-            Thread 线程 = new Thread(() => { try { 动作(); } catch (Exception e) { 错误 = e; } });
-            线程.SetApartmentState(ApartmentState.STA);
-            线程.Start();
-            线程.Join();
+            STA控件.Invoke(new Action(() => { try { 动作(); } catch (Exception e) { 错误 = e; } }));
             if (错误 != null) throw new Exception(错误.Message, 错误);
         }
 
