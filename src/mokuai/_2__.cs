@@ -1,6 +1,7 @@
 /*
- * Volume and mute helpers built on the Core Audio device API, plus direct winmm and user32 imports
- * for reading, setting and messaging.
+ * Volume and mute helpers: the program's mute on the default Core Audio device, the volume (in
+ * percent, both channels) read and stepped through winmm, and the system mute toggled by an
+ * APPCOMMAND message sent to a form.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -12,10 +13,11 @@ namespace mokuai
         /// <summary>
         /// One audio device handle is shared by all the static methods of the class.
         /// </summary>
-        private static CoreAudioApi.MMDevice yssb音频设备;
+        private static CoreAudioApi.MMDevice yssb音频设备 = new CoreAudioApi.MMDeviceEnumerator().GetDefaultAudioEndpoint(CoreAudioApi.EDataFlow.eRender, CoreAudioApi.ERole.eMultimedia);
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zcxjy置程序静音()
         {
+            yssb音频设备.AudioEndpointVolume.Mute = true;
         }
 
         /// <summary>
@@ -41,24 +43,37 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int qylz取音量值()
         {
-            // The value returned here is always 0.
-            return 0;
+            //左声道的低16位,换成百分比
+            uint 音量;
+            qyl取音量(0, out 音量);
+            return (int)Math.Round((音量 & 0xFFFF) * 100.0 / 0xFFFF);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void qxcxjy取消程序静音()
         {
+            yssb音频设备.AudioEndpointVolume.Mute = false;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void xtjy系统静音或取消(Form this窗口)
         {
+            //WM_APPCOMMAND,APPCOMMAND_VOLUME_MUTE(8)在高16位
+            SendMessage(this窗口.Handle, 0x319, (uint)this窗口.Handle, 8 << 16);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void js减少()
         {
+            zylz置音量值(qylz取音量值() - 10);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zj增加()
         {
+            zylz置音量值(qylz取音量值() + 10);
+        }
+        //0到100,左右声道一样
+        static void zylz置音量值(int 百分比)
+        {
+            int 音量 = Math.Max(0, Math.Min(100, 百分比)) * 0xFFFF / 100;
+            waveOutSetVolume(0, 音量 | 音量 << 16);
         }
     }
 }

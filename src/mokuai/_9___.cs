@@ -1,5 +1,5 @@
 /*
- * Exposes one static method that takes the location of the music to play.
+ * Exposes one static method that plays the .wav file at the location given.
  */
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -10,6 +10,10 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void bfyy播放音乐(string 音乐所在)
         {
+            //先载入(文件不对当场报错),再在后台播放
+            System.Media.SoundPlayer 播放器 = new System.Media.SoundPlayer(音乐所在);
+            播放器.Load();
+            播放器.Play();
         }
     }
 }

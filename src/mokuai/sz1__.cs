@@ -1,14 +1,17 @@
 /*
  * Platform-invoke declarations for shell32 and user32 icon calls, plus static methods that return
- * Icon objects for a web address, image, file or folder and fill ImageList and ListView controls
- * from a path.
+ * Icon objects for a web address (its /favicon.ico, kept in the program's ico folder), image, file
+ * or folder and fill ImageList and ListView controls with the .ico files of a folder.
  */
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using 模块;
 
 namespace mokuai
 {
@@ -79,47 +82,86 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string qbjicosz取本机ico所在(string 网址)
         {
-            return null;
+            return dg脚本.c此脚本所在目录 + "ico" + Path.DirectorySeparatorChar + new Uri(网址).Host + ".ico";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string qwytbsz取网页图标所在_带httpwww(string 网址)
         {
-            return null;
+            return new Uri(网址).GetLeftPart(UriPartial.Authority) + "/favicon.ico";
         }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
         public static Icon qicon取icon_从url(string url)
         {
-            return null;
+            string 本机ico = qbjicosz取本机ico所在(url);
+            if (!File.Exists(本机ico))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(本机ico));
+                using (WebClient 下载 = new WebClient())
+                {
+                    下载.DownloadFile(qwytbsz取网页图标所在_带httpwww(url), 本机ico);
+                }
+            }
+            return new Icon(本机ico);
         }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
         public static Icon qicon取icon_从image(Image 图片)
         {
-            return null;
+            using (Bitmap 位图 = new Bitmap(图片))
+            {
+                return qicon取icon_从句柄(位图.GetHicon());
+            }
         }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
         public static Icon qicon取icon_从文件(string fileName, bool smallIcon)
         {
-            return null;
+            //SHGFI_SMALLICON = 0x1
+            return qicon取icon_从外壳(fileName, 0, (uint)SHGFI.SHGFI_ICON | (smallIcon ? 0x1u : (uint)SHGFI.SHGFI_LARGEICON));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Icon qwjjtb取文件夹图标()
         {
-            return null;
+            //FILE_ATTRIBUTE_DIRECTORY = 0x10,文件夹不必存在
+            return qicon取icon_从外壳("文件夹", 0x10, (uint)(SHGFI.SHGFI_ICON | SHGFI.SHGFI_LARGEICON | SHGFI.SHGFI_USEFILEATTRIBUTES));
+        }
+
+        static Icon qicon取icon_从外壳(string 路径, uint 属性, uint 标志)
+        {
+            SHFILEINFO 信息 = new SHFILEINFO();
+            SHGetFileInfo(路径, 属性, ref 信息, (uint)Marshal.SizeOf(信息), 标志);
+            return qicon取icon_从句柄(信息.hIcon);
+        }
+
+        //复制一份再释放句柄
+        static Icon qicon取icon_从句柄(IntPtr 句柄)
+        {
+            Icon 图标 = (Icon)Icon.FromHandle(句柄).Clone();
+            DestroyIcon(句柄);
+            return 图标;
         }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
         public static void cshtbxzq初始化图标选择器(string 图标所在路径, ImageList 图片集, ListView 超级列表框)
         {
+            zrtb载入图标(图标所在路径, 图片集);
+            超级列表框.LargeImageList = 图片集;
+            foreach (string 键 in 图片集.Images.Keys)
+            {
+                超级列表框.Items.Add(键, 键);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zrtb载入图标(string 图标所在路径, ImageList 图片集)
         {
+            foreach (string 文件 in Directory.GetFiles(图标所在路径, "*.ico"))
+            {
+                图片集.Images.Add(Path.GetFileName(文件), new Icon(文件));
+            }
         }
 
            /// <summary>
@@ -128,6 +170,10 @@ namespace mokuai
            [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zrtb载入图标(string 图标所在路径, ImageList[] 图片集_数组)
         {
+            foreach (ImageList 图片集 in 图片集_数组)
+            {
+                zrtb载入图标(图标所在路径, 图片集);
+            }
         }
     }
 }
