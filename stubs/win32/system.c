@@ -1,7 +1,7 @@
 /*
  * Win32 stand-in (see win32.h): the system calls of xt1系统 (user32, kernel32, wininet). Nothing is
  * shut down and the clock is not set: those calls only log and answer. The desktop is one fixed
- * handle; there is no shell window, no foreground window and no window to find by name.
+ * handle and there is no shell window; the windows that can be found are window.c's.
  */
 #include "win32.h"
 #include <string.h>
@@ -9,7 +9,6 @@
 #include <ifaddrs.h>
 #include <net/if.h>
 
-typedef struct { int32_t left, top, right, bottom; } RECT;
 typedef struct { uint32_t cbSize, dwTime; } LASTINPUTINFO;
 typedef struct { uint16_t wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds; } SYSTEMTIME;
 
@@ -56,12 +55,6 @@ BOOL GetLastInputInfo(LASTINPUTINFO *plii)
     return 1;
 }
 
-HWND GetForegroundWindow(void)
-{
-    记录("GetForegroundWindow() = 0");
-    return 0;
-}
-
 HWND GetDesktopWindow(void)
 {
     记录("GetDesktopWindow() = %p", 桌面句柄);
@@ -74,13 +67,6 @@ HWND GetShellWindow(void)
     return 0;
 }
 
-int GetWindowRect(HWND hWnd, RECT *lpRect)
-{
-    memset(lpRect, 0, sizeof *lpRect);
-    记录("GetWindowRect(%p) = 0", hWnd);
-    return 0;
-}
-
 BOOL SetLocalTime(const SYSTEMTIME *st)
 {
     记录("SetLocalTime(%04u-%02u-%02u %02u:%02u:%02u.%03u): the clock is not set", st->wYear, st->wMonth, st->wDay,
@@ -88,10 +74,10 @@ BOOL SetLocalTime(const SYSTEMTIME *st)
     return 1;
 }
 
+/* The ANSI names xt1系统 imports, served by window.c's windows. */
 HWND FindWindowA(const char *lpClassName, const char *lpWindowName)
 {
-    记录("FindWindowA(%s, %s) = 0", lpClassName ? lpClassName : "NULL", lpWindowName ? lpWindowName : "NULL");
-    return 0;
+    return FindWindow(lpClassName, lpWindowName);
 }
 
 /* Returns whether the window was visible before: no window is known, so 0. */
@@ -103,6 +89,5 @@ int ShowWindow(HWND hWnd, int nCmdShow)
 
 intptr_t SendMessageA(HWND hWnd, uint32_t Msg, uintptr_t wParam, intptr_t lParam)
 {
-    记录("SendMessageA(%p, 0x%x, 0x%lx, 0x%lx) = 0", hWnd, Msg, (unsigned long)wParam, (unsigned long)lParam);
-    return 0;
+    return SendMessage(hWnd, Msg, wParam, lParam);
 }
