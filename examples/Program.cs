@@ -35,6 +35,7 @@ static class Program
             Console.WriteLine("选择列表框: " + string.Join(", ", 选择列表框.Items.Cast<object>()));
 
             Console.WriteLine("取卦: " + kxt1K线图.qg取卦(false, true));
+            Console.WriteLine("Base64: " + bm1编码.bm编码Base64("模块") + ", 网址 UTF-8: " + bm1编码.urlUTF8("模块 a"));
             窗口.Close();
         };
         Application.Run(窗口);
