@@ -70,6 +70,7 @@ namespace mokuai
             zylz置音量值(qylz取音量值() + 10);
         }
         //0到100,左右声道一样
+        [MethodImpl(MethodImplOptions.NoInlining)]
         static void zylz置音量值(int 百分比)
         {
             int 音量 = Math.Max(0, Math.Min(100, 百分比)) * 0xFFFF / 100;

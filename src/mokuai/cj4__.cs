@@ -314,7 +314,7 @@ namespace mokuai
 		private bool fy翻页(Form this窗口, wy1网页.CookieWebClient 访问, string 网址_精确, string 网址_模糊, string 自定义部分, int 编码G0U1自动2, string 第一页源码, int 提取页数, int 页数标记, int 页数标记递增量, cj4采集.总页提取模式 总页数提取模式, string 正则_总页数或总数, int 每页数量_直取总页数置0, DataGridView 新列表框, ToolStripStatusLabel 标签, ToolStripProgressBar 进度条, Func<string, bool> 提取一页, string 下一页标记, bool 显示最后一条, bool 提取失败是否继续, bool 暂停3秒)
 		{
 			_提取页数 = 提取页数;
-			string 关键词 = System.Web.HttpUtility.UrlEncode(_搜索关键词, 编码G0U1自动2 == 0 ? s_gbk编码 : System.Text.Encoding.UTF8);
+			string 关键词 = 编码G0U1自动2 == 0 ? bm1编码.urlGBK(_搜索关键词) : System.Web.HttpUtility.UrlEncode(_搜索关键词, System.Text.Encoding.UTF8);
 			for (int 页 = 0; 页 < _提取页数 && !_是否停止; 页++) {
 				string 源码 = 页 == 0 && !string.IsNullOrEmpty(第一页源码) ? 第一页源码 : qym取源码(访问, string.Format(_必须包含所有关键字 ? 网址_精确 : 网址_模糊, 页数标记 + 页 * 页数标记递增量, 自定义部分, 关键词, _每页提取条数), 编码G0U1自动2);
 				if (页 == 0 && 源码 != null && dyy第一页_返回是否返回(this窗口, 源码, 总页数提取模式, 正则_总页数或总数, 每页数量_直取总页数置0, 标签, 进度条)) {
@@ -365,7 +365,7 @@ namespace mokuai
 				数 = zz1正则.cj创建(第一页源码, 正则表达式_总页数或总数).Count;
 			}
 			else if (总页数提取模式 != 总页提取模式.w无) {
-				int.TryParse(Regex.Match(第一页源码, 正则表达式_总页数或总数, RegexOptions.Singleline).Groups[1].Value, out 数);
+				int.TryParse(cj1采集.qzppwb取子匹配文本1(第一页源码, 正则表达式_总页数或总数, ""), out 数);
 				if (总页数提取模式 == 总页提取模式.ppzs匹配总数) 数 = (数 + 每页数量_直取总页数置0 - 1) / 每页数量_直取总页数置0;
 			}
 			_总页数 = 数;
@@ -487,7 +487,7 @@ namespace mokuai
 					if (文件名 == "") 文件名 = 匹配.Groups[序 - '0'].Value;
 				}
 				行.Cells[文件名所在列].Value = 文件名 = thhx替换混淆码(文件名, 需替换的混淆码, 替换的文本);
-				if (正则_匹配文件名中的扩展名 != null) 行.Cells[扩展名所在列].Value = Regex.Match(文件名, 正则_匹配文件名中的扩展名, RegexOptions.Singleline).Groups[1].Value;
+				if (正则_匹配文件名中的扩展名 != null) 行.Cells[扩展名所在列].Value = cj1采集.qzppwb取子匹配文本1(文件名, 正则_匹配文件名中的扩展名, "");
 				for (int i = 0; i < 剩余信息所在列.Length; i++) {
 					行.Cells[剩余信息所在列[i]].Value = thhx替换混淆码(Regex.Match(匹配.Groups[剩余信息匹配位置].Value, 正则_剩余信息[i], RegexOptions.Singleline).Groups[剩余信息匹配顺序[i]].Value, 需替换的混淆码2, 替换的文本2);
 				}

@@ -32,6 +32,7 @@ namespace mokuai
             画入图片(图片框, 画布 => 画布.FillRectangle(new SolidBrush(颜色), x, y, 宽, 高));
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void 画入图片(PictureBox 图片框, Action<Graphics> 画法)
         {
             图片框.Image = 图片框.Image ?? wt位图;
@@ -39,6 +40,7 @@ namespace mokuai
             图片框.Invalidate();
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void 画在控件(Control 控件, Action<Graphics> 画法)
         {
             using (Graphics 画布 = 控件.CreateGraphics()) 画法(画布);

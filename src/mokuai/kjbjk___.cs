@@ -263,11 +263,11 @@ namespace mokuai
             编辑框.AllowDrop = true;
             编辑框.DragEnter += delegate (object sender, DragEventArgs e)
             {
-                e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+                e.Effect = new tf1拖放().sftrwj是否拖入文件(e) ? DragDropEffects.Copy : DragDropEffects.None;
             };
             编辑框.DragDrop += delegate (object sender, DragEventArgs e)
             {
-                string 路径 = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
+                string 路径 = tz1拖拽.qtrwjlj取拖入文件路径_DragDrop(e);
                 if ((只识别文件夹 && !Directory.Exists(路径)) || (只识别文件 && !File.Exists(路径))) return;
                 编辑框.TextChanged -= 临时卸载的文本变化事件;
                 编辑框.Text = 路径;

@@ -129,6 +129,7 @@ namespace mokuai
             return qicon取icon_从外壳("文件夹", 0x10, (uint)(SHGFI.SHGFI_ICON | SHGFI.SHGFI_LARGEICON | SHGFI.SHGFI_USEFILEATTRIBUTES));
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         static Icon qicon取icon_从外壳(string 路径, uint 属性, uint 标志)
         {
             SHFILEINFO 信息 = new SHFILEINFO();
@@ -137,6 +138,7 @@ namespace mokuai
         }
 
         //复制一份再释放句柄
+        [MethodImpl(MethodImplOptions.NoInlining)]
         static Icon qicon取icon_从句柄(IntPtr 句柄)
         {
             Icon 图标 = (Icon)Icon.FromHandle(句柄).Clone();

@@ -1,5 +1,5 @@
 /*
- * String extensions: insert text (at the end), and whether a text holds another (ordinal IndexOf,
+ * String extensions: insert text (at the end), and whether a text holds another (IndexOf,
  * as zz4正则 tests it).
  */
 namespace mokuai

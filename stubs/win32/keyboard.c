@@ -27,13 +27,6 @@ int 取出键盘事件(int *事件, int 最多)
     return 个数;
 }
 
-/* MAPVK_VK_TO_CHAR (2) of a letter or digit is its own code; nothing else is known. */
-uint32_t MapVirtualKey(uint32_t uCode, uint32_t uMapType)
-{
-    记录("MapVirtualKey(%u, %u)", uCode, uMapType);
-    return uMapType == 2 && ((uCode >= '0' && uCode <= '9') || (uCode >= 'A' && uCode <= 'Z')) ? uCode : 0;
-}
-
 static int 找热键(int32_t 窗口, int32_t id)
 {
     for (int i = 0; i < 热键数; i++)

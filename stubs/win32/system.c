@@ -74,7 +74,7 @@ BOOL SetLocalTime(const SYSTEMTIME *st)
     return 1;
 }
 
-/* The ANSI names xt1系统 imports, served by window.c's windows. */
+/* The ANSI name xt1系统 imports, served by window.c's windows. */
 HWND FindWindowA(const char *lpClassName, const char *lpWindowName)
 {
     return FindWindow(lpClassName, lpWindowName);
@@ -87,7 +87,3 @@ int ShowWindow(HWND hWnd, int nCmdShow)
     return 0;
 }
 
-intptr_t SendMessageA(HWND hWnd, uint32_t Msg, uintptr_t wParam, intptr_t lParam)
-{
-    return SendMessage(hWnd, Msg, wParam, lParam);
-}

@@ -16,6 +16,5 @@ typedef void *HWND;
 
 /* window.c's windows, which other files' calls share. */
 HWND FindWindow(const char *lpClassName, const char *lpWindowName);
-intptr_t SendMessage(HWND hWnd, uint32_t Msg, uintptr_t wParam, intptr_t lParam);
 
 #endif
