@@ -4,12 +4,22 @@
  * public method stores the passed form in one shared static field. The settings method passes each
  * argument to 认证测程序工作目录之上 under a string key, together with form controls and a callback. Each
  * call overwrites the static arrays, so only the last caller's values are kept.
+ * The start-up flow reads what was registered there: zrbdcs载入本地参数 puts the title, version, the
+ * certification price and the local config (专用配置文件夹名 beside the program) into the controls;
+ * xsjmh显示界面后_检测更新认证_留言_添加广告 checks for an update on the page at the parameter "检测更新地址",
+ * reads the licence state (fwq1服务器, which the program has initialised), limits the program and
+ * says why unless the checks let it be, then adds the online ads and the message board.
  */
 using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
+using 模块;
 
 namespace mokuai
 {
@@ -113,7 +123,8 @@ namespace mokuai
         }
 
     /// <summary>
-    /// Always returns true. zcs置参数 registers it as a callback with 认证测程序工作目录之上.
+    /// Always returns true. zcs置参数 registers it as a callback with 认证测程序工作目录之上, and the
+    /// start-up flow limits the program when it returns true.
     /// </summary>
     public static bool jcpz检测配置_强制更新_本地认证过期_返回是否停止运行后面代码()
     {
@@ -123,14 +134,67 @@ namespace mokuai
     //载入参数
     public static void zrbdcs载入本地参数(Form this窗口, TabPage 选项卡_留言, GroupBox 分组框_赞助商, Panel 面版_留言, WebBrowser 浏览器_留言)
     {
-        // Only the window is stored; the other parameters are not read.
         主窗口 = this窗口;
+        主窗口.Text = cs参数("软件标题") + " " + cs参数("当前版本号");
+        认证测程序工作目录之上.表单变量["分组框_认证"].Text = cs参数("认证金额_文本");
+        操作控件.读配置状态_TabControl子_TabPage_Panel(主窗口, Path.Combine(dg脚本.c此脚本所在目录 + cs参数("专用配置文件夹名"), cs参数("专用配置文件名_带扩展名")));
+    }
+
+    private static string cs参数(string 名称)
+    {
+        return 认证测程序工作目录之上.参数[名称].ToString();
+    }
+
+    /// <summary>
+    /// Group 组 of 正则 (a registered parameter's name) in 页面, "" when it does not match.
+    /// </summary>
+    private static string zpp正则匹配(string 页面, string 正则, int 组 = 1)
+    {
+        return Regex.Match(页面, cs参数(正则)).Groups[组].Value;
     }
 
     public static void xsjmh显示界面后_检测更新认证_留言_添加广告(Form this窗口, GroupBox 分组框_赞助商, Panel 面版_右上角, Label 标签_右上角, wchsx无参函数型 其它功能限制, Panel 面版_留言, WebBrowser 浏览器_留言)
     {
-        // Only the window is stored; the other parameters, including the callback, are not read.
         主窗口 = this窗口;
+        string 页面 = "";
+        try
+        {
+            页面 = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(cs参数("检测更新地址"));
+        }
+        catch
+        {
+            认证测程序工作目录之上.表单变量["按钮_检测更新失败"].Visible = true;
+        }
+        string 版本号 = zpp正则匹配(页面, "正则表达式_版本号");
+        if (版本号 != "" && 版本号 != cs参数("当前版本号") && Regex.IsMatch(页面, cs参数("正则表达式_强制检测")))
+        {
+            xz1下载.qzgx强制更新_覆盖原文件(zpp正则匹配(页面, "正则表达式_下载地址"), Application.ExecutablePath, Application.ExecutablePath);
+        }
+
+        fwq1服务器.qsj取数据();
+        if (认证测程序工作目录之上.方法["jcpz检测配置_强制更新_本地认证过期_返回是否停止运行后面代码"]() || !fwq1服务器.sfrz是否认证)
+        {
+            其它功能限制();
+            标签_右上角.Text = fwq1服务器.sfrz是否认证 ? "本地认证已过期" : !fwq1服务器.sfljcg是否连接成功 ? "未连接认证服务器，未认证" : fwq1服务器.sfgq是否过期 ? "未认证，试用已过期" : "未认证";
+        }
+
+        zzs1赞助商.dqggsj读取广告数据();
+        while (zzs1赞助商.zztjgg正在添加广告)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        if (zzs1赞助商.sfcgtjgg是否成功添加广告)
+        {
+            zzs1赞助商.dj定价_在线(zzs1赞助商.hs行数, zzs1赞助商.ls列数);
+            zzs1赞助商.tjzxgg添加在线广告_直读_不重复(主窗口, 分组框_赞助商, 分组框_赞助商.ClientSize.Width / zzs1赞助商.ls列数 - 2, (分组框_赞助商.ClientSize.Height - 16) / zzs1赞助商.hs行数 - 2, 1, 16, 2);
+        }
+
+        // 留言板: two addresses (groups 1 and 2 of 正则表达式_留言地址).
+        if (zpp正则匹配(页面, "正则表达式_留言地址") != "")
+        {
+            kjllq浏览器.ly留言(面版_留言, zpp正则匹配(页面, "正则表达式_留言地址"), zpp正则匹配(页面, "正则表达式_留言地址", 2), 0);
+        }
     }
 
     public static void zcs置参数(Form 主窗口_this, System.Windows.Forms.TabControl 选择夹, GroupBox 分组框_认证, TabPage 选项卡认证特权, TabPage 选项卡留言, Label 标签_虚拟机, Button 按钮_检测更新失败, string 当前版本号, string 专用配置文件夹名, string 专用配置文件名_带扩展名, string 软件名内部, string 机器码后缀, int 限制试用天数
