@@ -77,7 +77,7 @@ namespace mokuai.Tests
                 Assert.False(界面.等待(() => File.Exists(标记), 1500));
                 Assert.Contains("旧版", File.ReadAllText(程序));
 
-                xz1下载.qzgx强制更新_覆盖原文件(服务器.地址 + "程序.sh", 程序, 程序);
+                Assert.True(子进程.运行("强制更新", 服务器.地址 + "程序.sh", 程序, 程序));
                 Assert.True(界面.等待(() => 内容为(标记, "新版")));
             }
         }
@@ -90,7 +90,7 @@ namespace mokuai.Tests
             string 配置 = Path.Combine(目录, "配置.ini");
             using (本地服务器 服务器 = 本地服务器.文件(脚本(标记, "新版")))
             {
-                xz1下载.qzgx强制更新_覆盖原文件_空闲_后台(服务器.地址 + "程序.sh", 程序, 程序, 0, 配置, "软件甲");
+                Assert.True(子进程.运行("空闲后台更新", 服务器.地址 + "程序.sh", 程序, 程序, 配置, "软件甲"));
                 Assert.True(界面.等待(() => 内容为(标记, "新版")));
                 Assert.Equal("是", 脚本文本.取配置值2(配置, "软件甲", "是否更新完毕"));
             }

@@ -57,12 +57,9 @@ namespace mokuai.Tests
             窗口.Show();
             // Under Mono a SOAP call made where a WindowsFormsSynchronizationContext is current (each
             // new control sets one) may wait out its whole timeout: its reply is posted to the
-            // waiting thread. Run the flow without it.
-            Action 流程 = () =>
-            {
-                SynchronizationContext.SetSynchronizationContext(null);
-                fz1封装.xsjmh显示界面后_检测更新认证_留言_添加广告(窗口, 分组框_赞助商, 面版_右上角, 标签_右上角, 其它功能限制, 面版_留言, null);
-            };
+            // waiting thread. The SOAP calls run without it.
+            SynchronizationContext.SetSynchronizationContext(null);
+            Action 流程 = () => fz1封装.xsjmh显示界面后_检测更新认证_留言_添加广告(窗口, 分组框_赞助商, 面版_右上角, 标签_右上角, 其它功能限制, 面版_留言, null);
             using (认证服务器 认证 = new 认证服务器())
             using (广告服务器 广告 = new 广告服务器(50, 10, 20, new[] { "甲", "http://甲/", "2030" }, new[] { "甲", "http://甲/", "2030" }, new[] { "乙", "http://乙/", "2030" }))
             using (本地服务器 页面 = 本地服务器.文件(Encoding.UTF8.GetBytes("版本:2.0 下载:http://127.0.0.1:1/新版")))

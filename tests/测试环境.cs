@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -7,35 +8,19 @@ namespace mokuai.Tests
     static class 界面
     {
         /// <summary>
-        /// One STA thread (the clipboard and drag and drop need one) that lives for the whole run and
-        /// keeps its message loop going, so what Windows Forms posts to it is never lost.
-        /// </summary>
-        static readonly Control STA控件 = 建STA线程();
-
-        static Control 建STA线程()
-        {
-            Control 控件 = null;
-            ManualResetEvent 就绪 = new ManualResetEvent(false);
-            Thread 线程 = new Thread(() =>
-            {
-                控件 = new Control();
-                控件.CreateControl();
-                就绪.Set();
-                Application.Run();
-            }) { IsBackground = true };
-            线程.SetApartmentState(ApartmentState.STA);
-            线程.Start();
-            就绪.WaitOne();
-            return 控件;
-        }
-
-        /// <summary>
-        /// Runs 动作 on the STA thread, rethrowing what it throws.
+        /// Runs 动作 on a new STA thread (the clipboard and drag and drop need one), rethrowing what it
+        /// throws. Mono posts every WindowsFormsSynchronizationContext callback to one control made by
+        /// the first thread that uses that class: it is made here first, on the calling thread,
+        /// which lives on, rather than on the STA thread, which ends.
         /// </summary>
         public static void STA(Action 动作)
         {
+            RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
             Exception 错误 = null;
-            STA控件.Invoke(new Action(() => { try { 动作(); } catch (Exception e) { 错误 = e; } }));
+            Thread 线程 = new Thread(() => { try { 动作(); } catch (Exception e) { 错误 = e; } });
+            线程.SetApartmentState(ApartmentState.STA);
+            线程.Start();
+            线程.Join();
             if (错误 != null) throw new Exception(错误.Message, 错误);
         }
 
