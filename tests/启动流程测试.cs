@@ -55,10 +55,6 @@ namespace mokuai.Tests
             wchsx无参函数型 其它功能限制 = () => { 限制次数++; return ""; };
             Panel 面版_右上角 = new Panel(), 面版_留言 = new Panel();
             窗口.Show();
-            // Under Mono a SOAP call made where a WindowsFormsSynchronizationContext is current (each
-            // new control sets one) may wait out its whole timeout: its reply is posted to the
-            // waiting thread. The SOAP calls run without it.
-            SynchronizationContext.SetSynchronizationContext(null);
             Action 流程 = () => fz1封装.xsjmh显示界面后_检测更新认证_留言_添加广告(窗口, 分组框_赞助商, 面版_右上角, 标签_右上角, 其它功能限制, 面版_留言, null);
             using (认证服务器 认证 = new 认证服务器())
             using (广告服务器 广告 = new 广告服务器(50, 10, 20, new[] { "甲", "http://甲/", "2030" }, new[] { "甲", "http://甲/", "2030" }, new[] { "乙", "http://乙/", "2030" }))

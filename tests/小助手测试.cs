@@ -194,11 +194,15 @@ namespace mokuai.Tests
                 计时.Invoke(下载, new object[] { null, EventArgs.Empty });
                 Assert.Equal(50, 下载.xzsd下载速度);
 
+                // a WebClient's last progress (its events may arrive in any order on the pool)
                 xz4下载 下载2 = new xz4下载();
                 WebClient 客户端 = new WebClient();
-                客户端.DownloadProgressChanged += (DownloadProgressChangedEventHandler)Delegate.CreateDelegate(typeof(DownloadProgressChangedEventHandler), 下载2, "xzjdgb下载进度改变");
-                var 任务 = 客户端.DownloadDataTaskAsync(服务器.地址 + "a");
-                Assert.True(界面.等待(() => 任务.IsCompleted && 下载2.xzjd下载进度 == 100));
+                DownloadProgressChangedEventArgs 到头 = null;
+                客户端.DownloadProgressChanged += (s, e) => { if (e.ProgressPercentage == 100) 到头 = e; };
+                客户端.DownloadDataAsync(new Uri(服务器.地址 + "a"));
+                Assert.True(界面.等待(() => 到头 != null));
+                typeof(xz4下载).GetMethod("xzjdgb下载进度改变", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(下载2, new object[] { 客户端, 到头 });
+                Assert.Equal(100, 下载2.xzjd下载进度);
                 计时.Invoke(下载2, new object[] { null, EventArgs.Empty });
                 Assert.Equal(100, 下载2.xzsd下载速度);
             }

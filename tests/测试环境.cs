@@ -8,14 +8,22 @@ namespace mokuai.Tests
     static class 界面
     {
         /// <summary>
-        /// Runs 动作 on a new STA thread (the clipboard and drag and drop need one), rethrowing what it
-        /// throws. Mono posts every WindowsFormsSynchronizationContext callback to one control made by
-        /// the first thread that uses that class: it is made here first, on the calling thread,
-        /// which lives on, rather than on the STA thread, which ends.
+        /// Mono posts every WindowsFormsSynchronizationContext callback to one control, made by the
+        /// first thread that made a control, while xunit may run each test on another thread. So
+        /// controls don't install that context here: asynchronous completions run on the thread
+        /// pool, and the library hands them to a control's own thread through Invoke, as it does.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void 不装窗体同步上下文()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
+        /// <summary>
+        /// Runs 动作 on an STA thread (the clipboard and drag and drop need one), rethrowing what it throws.
         /// </summary>
         public static void STA(Action 动作)
         {
-            RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
             Exception 错误 = null;
             Thread 线程 = new Thread(() => { try { 动作(); } catch (Exception e) { 错误 = e; } });
             线程.SetApartmentState(ApartmentState.STA);
@@ -37,5 +45,14 @@ namespace mokuai.Tests
             }
             return 条件();
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>What C# needs to mark a module initializer; net48 doesn't have it.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }
