@@ -146,11 +146,11 @@ namespace mokuai
     }
 
     /// <summary>
-    /// Group 组 of 正则 (a registered parameter's name) in 页面, "" when it does not match.
+    /// Group 1 of 正则 (a registered parameter's name) in 页面, "" when it does not match.
     /// </summary>
-    private static string zpp正则匹配(string 页面, string 正则, int 组 = 1)
+    private static string zpp正则匹配(string 页面, string 正则)
     {
-        return Regex.Match(页面, cs参数(正则)).Groups[组].Value;
+        return Regex.Match(页面, cs参数(正则)).Groups[1].Value;
     }
 
     public static void xsjmh显示界面后_检测更新认证_留言_添加广告(Form this窗口, GroupBox 分组框_赞助商, Panel 面版_右上角, Label 标签_右上角, wchsx无参函数型 其它功能限制, Panel 面版_留言, WebBrowser 浏览器_留言)
@@ -191,9 +191,10 @@ namespace mokuai
         }
 
         // 留言板: two addresses (groups 1 and 2 of 正则表达式_留言地址).
-        if (zpp正则匹配(页面, "正则表达式_留言地址") != "")
+        Match 留言地址 = Regex.Match(页面, cs参数("正则表达式_留言地址"));
+        if (留言地址.Groups[1].Value != "")
         {
-            kjllq浏览器.ly留言(面版_留言, zpp正则匹配(页面, "正则表达式_留言地址"), zpp正则匹配(页面, "正则表达式_留言地址", 2), 0);
+            kjllq浏览器.ly留言(面版_留言, 留言地址.Groups[1].Value, 留言地址.Groups[2].Value, 0);
         }
     }
 
