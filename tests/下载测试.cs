@@ -83,13 +83,16 @@ namespace mokuai.Tests
         }
 
         [Fact]
-        public void 空闲后台更新_覆盖并启动_记入配置()
+        public void 空闲后台更新_覆盖并启动_记入配置_下载失败则不记()
         {
             string 标记 = Path.Combine(目录, "已启动");
             string 程序 = 可执行(Path.Combine(目录, "程序.sh"), 脚本(标记, "旧版"));
             string 配置 = Path.Combine(目录, "配置.ini");
             using (本地服务器 服务器 = 本地服务器.文件(脚本(标记, "新版")))
             {
+                xz1下载.qzgx强制更新_覆盖原文件_空闲_后台(服务器.地址 + "missing", 程序, 程序, 0, 配置, "软件甲");
+                Assert.False(界面.等待(() => 脚本文本.取配置值2(配置, "软件甲", "是否更新完毕") != null, 1500));
+
                 Assert.True(子进程.运行("空闲后台更新", 服务器.地址 + "程序.sh", 程序, 程序, 配置, "软件甲"));
                 Assert.True(界面.等待(() => 内容为(标记, "新版")));
                 Assert.Equal("是", 脚本文本.取配置值2(配置, "软件甲", "是否更新完毕"));

@@ -79,6 +79,15 @@ namespace mokuai.Tests
             Assert.True(按钮_检测更新失败.Visible);
             Assert.Equal(2, 限制次数);
             Assert.Equal("未连接认证服务器，未认证", 标签_右上角.Text);
+            // A newer forced version with no download address: the update cannot start, the licence is still decided.
+            using (本地服务器 页面 = 本地服务器.文件(Encoding.UTF8.GetBytes("版本:3.0 强制")))
+            {
+                认证测程序工作目录之上.设置参数("检测更新地址", 页面.地址);
+                按钮_检测更新失败.Visible = false;
+                流程();
+                Assert.True(按钮_检测更新失败.Visible);
+                Assert.Equal(3, 限制次数);
+            }
             窗口.Dispose();
         }
     }

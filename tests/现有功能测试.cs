@@ -340,9 +340,10 @@ namespace mokuai.Tests
             Assert.False(正则.sfpp是否匹配_正则("abc", @"\d"));
             Assert.Equal(0, 正则.ppsl匹配数量);
 
-            正则 = new zz4正则("<a>x</a><b></b><c></c><d></d>", "<(a|b|c|d)>(x?)</");
-            Assert.Equal("a", 正则.qzppwb取子匹配文本_顺序非空(0, ""));
-            Assert.True(正则.sfpp是否匹配_正则("<></><></><></><></>", "<()>()</"));
+            正则 = new zz4正则("<td></td><td>乙</td>", "<td>(.*?)</td><td>(.*?)</td>");
+            Assert.Equal(2, 正则.zppsl子匹配数量);
+            Assert.Equal("乙", 正则.qzppwb取子匹配文本_顺序非空(0, ""));
+            Assert.False(正则.sfpp是否匹配_正则("", "(a)"));
             Assert.Equal(" ", 正则.qzppwb取子匹配文本_顺序非空(0, ""));
         }
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -147,6 +148,23 @@ namespace mokuai.Tests
         class 测试列表 : ListViewEx
         {
             public void 双击() { OnDoubleClick(EventArgs.Empty); }
+            public void 消息(int 编号) { Message 消息 = Message.Create(Handle, 编号, IntPtr.Zero, IntPtr.Zero); WndProc(ref 消息); }
+
+            /// <summary>One row 甲 | 乙 on a shown 窗口, the second column's Tag 标记, the cursor over 乙.</summary>
+            public static 测试列表 放在(Form 窗口, object 标记)
+            {
+                测试列表 列表 = new 测试列表 { View = View.Details, Dock = DockStyle.Fill };
+                列表.Columns.Add(new ColumnHeader { Text = "名", Width = 100 });
+                列表.Columns.Add(new ColumnHeader { Text = "值", Width = 100, Tag = 标记 });
+                列表.Items.Add(new ListViewItem(new[] { "甲", "乙" }));
+                窗口.Controls.Add(列表);
+                窗口.Show();
+                列表.FocusedItem = 列表.Items[0];
+                Rectangle 格 = 列表.Items[0].SubItems[1].Bounds;
+                Cursor.Position = 列表.PointToScreen(new Point(格.X + 10, 格.Y + 2));
+                Assert.True(界面.等待(() => 格.Contains(列表.PointToClient(Control.MousePosition))));
+                return 列表;
+            }
         }
 
         [Fact]
@@ -154,21 +172,36 @@ namespace mokuai.Tests
         {
             using (Form 窗口 = new Form { Width = 400, Height = 300 })
             {
-                测试列表 列表 = new 测试列表 { View = View.Details, Dock = DockStyle.Fill };
-                列表.Columns.Add(new ColumnHeader { Text = "名", Width = 100 });
-                列表.Columns.Add(new ColumnHeader { Text = "值", Width = 100, Tag = "【账号】" });
-                列表.Items.Add(new ListViewItem(new[] { "甲", "乙" }));
-                窗口.Controls.Add(列表);
-                窗口.Show();
+                测试列表 列表 = 测试列表.放在(窗口, "【账号】");
                 TextBox 序列 = new TextBox { Text = "ab" };
                 序列.SelectionStart = 1;
                 txt_需要填写的表单序列.bjk编辑框 = 序列;
-                列表.FocusedItem = 列表.Items[0];
-                Rectangle 格 = 列表.Items[0].SubItems[1].Bounds;
-                Cursor.Position = 列表.PointToScreen(new Point(格.X + 10, 格.Y + 2));
-                Assert.True(界面.等待(() => 格.Contains(列表.PointToClient(Control.MousePosition))));
                 列表.双击();
                 Assert.Equal("a【账号】b", 序列.Text);
+            }
+        }
+
+        [Fact]
+        public void 列表_双击格子就地编辑_回车写回_消息7只隐藏()
+        {
+            using (Form 窗口 = new Form { Width = 400, Height = 300 })
+            {
+                测试列表 列表 = 测试列表.放在(窗口, null);
+                列表.双击();
+                TextBox 编辑框 = 列表.Controls.OfType<TextBox>().Single();
+                Assert.True(编辑框.Visible);
+                Assert.Equal(列表.Items[0].SubItems[1].Bounds.Location, 编辑框.Location);
+                Assert.Equal("乙", 编辑框.Text);
+                编辑框.Text = "丙";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(编辑框, new object[] { new KeyPressEventArgs('\r') });
+                Assert.Equal("丙", 列表.Items[0].SubItems[1].Text);
+                Assert.False(编辑框.Visible);
+
+                列表.双击();
+                编辑框.Text = "丁";
+                列表.消息(0x7);
+                Assert.False(编辑框.Visible);
+                Assert.Equal("丙", 列表.Items[0].SubItems[1].Text);
             }
         }
 
@@ -183,10 +216,12 @@ namespace mokuai.Tests
         [Fact]
         public void 正则_顺序非空子匹配()
         {
-            var 集合 = zz1正则.cj创建("<a>x</a><b></b><c></c><d></d>", "<(a|b|c|d)>(x?)</");
-            Assert.Equal("a", zz1正则.qzppwb取子匹配文本_顺序非空(集合, 0, ""));
-            集合 = zz1正则.cj创建("<></><></><></><></>", "<()>()</");
-            Assert.Equal(" ", zz1正则.qzppwb取子匹配文本_顺序非空(集合, 0, ""));
+            var 集合 = zz1正则.cj创建("<b>甲</b><b>乙</b>", "<b>(.*?)</b>");
+            Assert.Equal("乙", zz1正则.qzppwb取子匹配文本_顺序非空(集合, 1, ""));
+            集合 = zz1正则.cj创建("<td></td><td>乙</td>", "<td>(.*?)</td><td>(.*?)</td>");
+            Assert.Equal(2, zz1正则.qzppsl取子匹配数量(集合));
+            Assert.Equal("乙", zz1正则.qzppwb取子匹配文本_顺序非空(集合, 0, ""));
+            Assert.Equal(" ", zz1正则.qzppwb取子匹配文本_顺序非空(zz1正则.cj创建("", "(a)"), 0, ""));
         }
 
         public class 行 { public int id { get; set; } public string title { get; set; } }
@@ -200,7 +235,13 @@ namespace mokuai.Tests
             Assert.Equal("八", 项.ToString());
             Assert.Equal(8, 项.Value);
             Assert.Empty(选择列表框.CheckedItems);
+
+            选择列表框.Items.Clear();
+            选择列表框.bdsj绑定数据(new List<选中行> { new 选中行 { id = 1, title = "一", gouxuan = true }, new 选中行 { id = 2, title = "二" } }, "title", "id", "gouxuan");
+            Assert.Equal(new[] { "一" }, 选择列表框.CheckedItems.Cast<ComboboxItem>().Select(项目 => 项目.ToString()));
         }
+
+        public class 选中行 : 行 { public bool gouxuan { get; set; } }
 
         [Fact]
         public void 封装_小图从存储地址载入并带链接()

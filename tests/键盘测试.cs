@@ -47,14 +47,12 @@ namespace mokuai.Tests
             {
                 jp1键盘.plzcrj批量注册热键_从数组_10000内(窗口);
                 Assert.Equal(new[] { 0, 1, 2 }, jp1键盘.yzcdrjidsz已注册的热键id数组);
-                jp1键盘.plzxrj批量注销热键_从数组_不清空数组(窗口, new List<int> { 0, 1, 2 });
-                Assert.Empty(jp1键盘.yzcdrjidsz已注册的热键id数组);
-                窗口.Text = "坐标取色";
+                // through the registered-id list itself: every id is freed, the list stays
+                jp1键盘.plzxrj批量注销热键_从数组_不清空数组(窗口, jp1键盘.yzcdrjidsz已注册的热键id数组);
+                Assert.Equal(new[] { 0, 1, 2 }, jp1键盘.yzcdrjidsz已注册的热键id数组);
+                jp1键盘.yzcdrjzsz已注册的热键值数组 = new List<int> { 1 };
                 jp1键盘.plzcrj批量注册热键_从数组_10000内(窗口);
-                Assert.Equal(new[] { 11 }, jp1键盘.yzcdrjidsz已注册的热键id数组);
-                jp1键盘.zxrj注销热键(窗口, 11);
-                jp1键盘.zxrj注销热键(窗口, 11);
-                Assert.Empty(jp1键盘.yzcdrjidsz已注册的热键id数组);
+                Assert.Equal(new[] { 0, 1, 2, 0, 1, 2 }, jp1键盘.yzcdrjidsz已注册的热键id数组);
             }
         }
 

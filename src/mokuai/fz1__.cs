@@ -160,15 +160,16 @@ namespace mokuai
         try
         {
             页面 = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(cs参数("检测更新地址"));
+            string 版本号 = zpp正则匹配(页面, "正则表达式_版本号");
+            if (版本号 != "" && 版本号 != cs参数("当前版本号") && Regex.IsMatch(页面, cs参数("正则表达式_强制检测")))
+            {
+                xz1下载.qzgx强制更新_覆盖原文件(zpp正则匹配(页面, "正则表达式_下载地址"), Application.ExecutablePath, Application.ExecutablePath);
+            }
         }
         catch
         {
+            // The page could not be read, or its forced update could not start: the licence is decided all the same.
             认证测程序工作目录之上.表单变量["按钮_检测更新失败"].Visible = true;
-        }
-        string 版本号 = zpp正则匹配(页面, "正则表达式_版本号");
-        if (版本号 != "" && 版本号 != cs参数("当前版本号") && Regex.IsMatch(页面, cs参数("正则表达式_强制检测")))
-        {
-            xz1下载.qzgx强制更新_覆盖原文件(zpp正则匹配(页面, "正则表达式_下载地址"), Application.ExecutablePath, Application.ExecutablePath);
         }
 
         fwq1服务器.qsj取数据();

@@ -924,8 +924,8 @@ namespace mokuai
         }
 
         /// <summary>
-        /// Hands the id to jp1系统.zxrj注销热键_module1 for this form, which takes it out of the
-        /// registered id list.
+        /// Hands the id to jp1系统.zxrj注销热键_module1 for this form. The shared lists in this class are
+        /// not changed.
         /// </summary>
         public static void zxrj注销热键(Form this窗口, int 注销id)
         {

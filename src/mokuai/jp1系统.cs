@@ -1,6 +1,7 @@
 /*
  * Registers and unregisters global hot keys on a form's handle through jp1键盘's RegisterHotKey and
- * UnregisterHotKey, keeping jp1键盘's registered-id list in step.
+ * UnregisterHotKey. Registering adds the id to jp1键盘's registered-id list; unregistering leaves the
+ * lists as they are, since the batch unregisters walk them.
  */
 using System.Windows.Forms;
 
@@ -18,10 +19,7 @@ namespace mokuai
 
         public static void zxrj注销热键_module1(Form 这个窗口, int 注销id)
         {
-            if (jp1键盘.UnregisterHotKey(这个窗口.Handle, 注销id))
-            {
-                jp1键盘.yzcdrjidsz已注册的热键id数组.Remove(注销id);
-            }
+            jp1键盘.UnregisterHotKey(这个窗口.Handle, 注销id);
         }
     }
 }

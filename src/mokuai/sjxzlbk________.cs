@@ -36,7 +36,8 @@ namespace mokuai
                 // cast.
                 string title = (string) 对象.GetType().GetProperty(  标题列名  ).GetValue(  对象, null );
                 Object 值= (Object) 对象.GetType().GetProperty(  值列名  ).GetValue(  对象, null );
-                Boolean 是否选中=false;
+                // Checked when the object has a bool property of that name and it is true.
+                Boolean 是否选中= true.Equals( 对象.GetType().GetProperty(  checked列标题  )?.GetValue(  对象, null ) );
                 // Items are added in list order, so item positions match positions in 数据源.
                 选择列表框.Items.Add( new ComboboxItem { Text = title, Value = 值 }  , 是否选中);
             }

@@ -87,12 +87,17 @@ namespace mokuai
         /// <summary>
         /// Waits on a background thread until the user has been idle for lasagna seconds (as
         /// xt1系统 reads it), notes the update in the program's config, then replaces and restarts.
+        /// A failed download is not an update: nothing is noted or replaced.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void xzwc下载完成_后台(
            object sender
            , object e)
         {
+            if (((DownloadDataCompletedEventArgs)e).Error != null)
+            {
+                return;
+            }
             new Thread(() =>
             {
                 while ((jsq计数 = (int)xt1系统.qjpsbkxsj取键盘鼠标空闲时间_s()) < lasagna)

@@ -94,9 +94,8 @@ namespace mokuai
         {
 
 
-            // This is the number of matches minus one, not a group count. For example, 5 matches
-            // give 4, and an empty collection gives -1.
-            return 收集到的集合.Count - 1;
+            // The number of groups of a match, less group 0 (the whole match); an empty collection gives 0.
+            return 收集到的集合.Count == 0 ? 0 : 收集到的集合[0].Groups.Count - 1;
 
         }
 
@@ -106,7 +105,7 @@ namespace mokuai
         /// </summary>
         public static int zppsl子匹配数量
         {
-            get { return 正则_匹配结果.Count - 1; }
+            get { return qzppsl取子匹配数量(正则_匹配结果); }
         }
 
 
@@ -116,19 +115,17 @@ namespace mokuai
         public static string qzppwb取子匹配文本_顺序非空(MatchCollection 收集到的集合, int 匹配索引, string 非空提取顺序)
         {
 
-            // With 4 matches this is 3, so both loops below look only at groups 1 and 2 of the
-            // chosen match. With 2 or fewer matches neither loop runs.
             var qzppsipzl = qzppsl取子匹配数量(收集到的集合);
 
             // Returns the first group, in ascending group order, whose text is not empty.
-            for (int i = 1; i < qzppsipzl; i++)
+            for (int i = 1; i <= qzppsipzl; i++)
             {
                 if (qzppwb取子匹配文本(收集到的集合, 匹配索引, i) != "")
                 {
                     return qzppwb取子匹配文本(收集到的集合, 匹配索引, i);
                 }
             }
-            for (int i = 1; i < qzppsipzl; i++)
+            for (int i = 1; i <= qzppsipzl; i++)
             {
                 if (qzppwb取子匹配文本(收集到的集合, 匹配索引, i).sfbdz是否包含("</strong>"))
                 {

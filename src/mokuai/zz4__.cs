@@ -53,9 +53,8 @@ namespace mokuai
         /// </summary>
         public int zppsl子匹配数量
         {
-            // This is the match count minus one. For example, 3 stored matches give 2, and no
-            // matches give -1.
-            get { return 正则_匹配结果.Count - 1; }
+            // The number of groups of a stored match, less group 0 (the whole match); no matches give 0.
+            get { return 正则_匹配结果.Count == 0 ? 0 : 正则_匹配结果[0].Groups.Count - 1; }
         }
 
 
@@ -65,18 +64,16 @@ namespace mokuai
         public string qzppwb取子匹配文本_顺序非空(int 匹配索引, string 非空提取顺序)
         {
 
-            // With 4 stored matches this is 3, so the loops check only groups 1 and 2 of the
-            // chosen match.
             var qzppsipzl = zppsl子匹配数量;
 
-            for (int i = 1; i < qzppsipzl; i++)
+            for (int i = 1; i <= qzppsipzl; i++)
             {
                 if (qzppwb取子匹配文本(匹配索引, i) != "")
                 {
                     return qzppwb取子匹配文本(匹配索引, i);
                 }
             }
-            for (int i = 1; i < qzppsipzl; i++)
+            for (int i = 1; i <= qzppsipzl; i++)
             {
                 if (qzppwb取子匹配文本(匹配索引, i).IndexOf("</strong>") != -1)
                 {
