@@ -120,5 +120,15 @@ namespace mokuai.Tests
             }
             File.Delete(程序);
         }
+
+        [Fact]
+        public void 显示隐藏_按句柄隐藏后不可见_再显示可见()
+        {
+            IntPtr 窗口 = (IntPtr)0x7701;
+            ck1窗口.xsyc显示隐藏_api(窗口, false);
+            Assert.False(ck1窗口.sfkj是否可见(窗口));
+            ck1窗口.xsyc显示隐藏_api(窗口, true);
+            Assert.True(ck1窗口.sfkj是否可见(窗口));
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace LicenceServer
         /// <summary>Each request body received, in order.</summary>
         public readonly List<string> 请求 = new List<string>();
         readonly HttpListener 监听 = new HttpListener();
+        static readonly string[] 操作名 = { "chushihua", "closedata", "opendata", "get", "add", "edit" };
 
         public 认证服务器()
         {
@@ -44,7 +45,9 @@ namespace LicenceServer
         {
             string 内容 = new StreamReader(上下文.Request.InputStream, Encoding.UTF8).ReadToEnd();
             lock (请求) 请求.Add(内容);
-            string 操作 = (上下文.Request.Headers["SOAPAction"] ?? "").Trim('"').Replace("http://tempuri.org/", "");
+            // The reply names the operation from this fixed list; nothing of the request goes into it.
+            string 动作 = (上下文.Request.Headers["SOAPAction"] ?? "").Trim('"');
+            string 操作 = Array.Find(操作名, 名 => 动作 == "http://tempuri.org/" + 名) ?? "";
             string 结果 = 操作 == "get" ? "<getResult></getResult>" : 操作 == "add" || 操作 == "edit" ? "<" + 操作 + "Result>0</" + 操作 + "Result>" : "";
             byte[] 字节 = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
                 + 操作 + "Response xmlns=\"http://tempuri.org/\">" + 结果 + "</" + 操作 + "Response></soap:Body></soap:Envelope>");

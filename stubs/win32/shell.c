@@ -2,7 +2,9 @@
  * Win32 stand-in (see win32.h): the shell icon calls of tb1图标. There are no shell icons here, so
  * SHGetFileInfo hands back a blank icon of the asked size (16 for SHGFI_SMALLICON, else 32). Under
  * Mono an icon handle is a libgdiplus bitmap (what Bitmap.GetHicon gives and Icon.FromHandle takes),
- * so the icon is made and freed through libgdiplus, which Mono has already loaded.
+ * so the icon is made and freed through libgdiplus, which Mono has already loaded. ExtractIconEx
+ * finds no icons in any file, and CoInternetSetFeatureEnabled (urlmon) accepts a switch for an IE
+ * that is not here.
  */
 #include "win32.h"
 #include <dlfcn.h>
@@ -40,4 +42,17 @@ int DestroyIcon(void *hIcon)
     int (*释放)(void *) = 图形("GdipDisposeImage");
     记录("DestroyIcon(%p)", hIcon);
     return 释放 && 释放(hIcon) == 0;
+}
+
+/* No file's icons can be read here: none are counted or extracted. */
+uint32_t ExtractIconEx(const char *lpszFile, int32_t nIconIndex, int32_t *phiconLarge, int32_t *phiconSmall, uint32_t nIcons)
+{
+    记录("ExtractIconEx(%s, %d, %u) -> 0: no icons", lpszFile ? lpszFile : "NULL", nIconIndex, nIcons);
+    return 0;
+}
+
+int32_t CoInternetSetFeatureEnabled(int32_t FeatureEntry, uint32_t dwFlags, BOOL fEnable)
+{
+    记录("CoInternetSetFeatureEnabled(%d, 0x%x, %d) -> S_OK: there is no IE", FeatureEntry, dwFlags, fEnable);
+    return 0;
 }

@@ -14,10 +14,12 @@ typedef struct { uint16_t wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSeco
 
 #define 桌面句柄 ((HWND)0x10010)
 
+/* The clock that Mono's Environment.TickCount reads; a finer one can run ahead of it, and then the
+ * caller's idle time (its tick count less the last input) would wrap round. */
 static uint32_t 毫秒计时(void)
 {
     struct timespec 时;
-    clock_gettime(CLOCK_MONOTONIC, &时);
+    clock_gettime(CLOCK_MONOTONIC_COARSE, &时);
     return (uint32_t)(时.tv_sec * 1000 + 时.tv_nsec / 1000000);
 }
 

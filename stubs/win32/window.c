@@ -2,9 +2,11 @@
  * Win32 stand-in (see win32.h): the window calls of ck1窗口. No window exists; a handle is only a
  * number (its low 32 bits, as on Windows), and the stand-in keeps for it what was set through it:
  * its title (SetWindowText, WM_SETTEXT, typed WM_CHAR, EM_REPLACESEL at the end), its place and size
- * (SetWindowPos), topmost, minimised; WM_CLOSE forgets it. Windows are found by the titles so set
- * (parents and classes are unknown). The foreground and focus are the handles last made so; every
- * handle belongs to this process and the calling thread.
+ * (SetWindowPos), topmost, minimised, hidden (ShowWindowAsync); WM_CLOSE forgets it. Windows are found
+ * by the titles so set, or by a point in their place (parents and classes are unknown). The table
+ * holds 64 windows: past that a handle is treated as a window that does not exist. The foreground
+ * (also the active window) and focus are the handles last made so; every handle belongs to this
+ * process and the calling thread. No window has a scroll bar.
  */
 #include "win32.h"
 #include <string.h>
@@ -25,7 +27,7 @@ typedef struct
 
 typedef struct
 {
-    int32_t 句柄, 样式, 扩展样式;
+    int32_t 句柄, 样式, 扩展样式, 隐藏;
     RECT 矩形;
     char 标题[512];
 } 窗口记录;
@@ -54,10 +56,12 @@ static 窗口记录 *记下(HWND h)
     return 窗口;
 }
 
-static void 追加(HWND h, const char *文本)
+static BOOL 追加(HWND h, const char *文本)
 {
     窗口记录 *窗口 = 记下(h);
-    strncat(窗口->标题, 文本, sizeof 窗口->标题 - strlen(窗口->标题) - 1);
+    if (窗口)
+        strncat(窗口->标题, 文本, sizeof 窗口->标题 - strlen(窗口->标题) - 1);
+    return 窗口 != NULL;
 }
 
 /* The first window after `after` whose title is `title`; classes are unknown, so a class finds none. */
@@ -97,9 +101,9 @@ int32_t GetWindowText(HWND hWnd, char *lpString, int32_t nMaxCount)
 BOOL SetWindowText(HWND hWnd, const char *lpString)
 {
     记录("SetWindowText(%p, %s)", hWnd, lpString);
-    记下(hWnd)->标题[0] = 0;
-    追加(hWnd, lpString);
-    return 1;
+    if (记下(hWnd))
+        记下(hWnd)->标题[0] = 0;
+    return 追加(hWnd, lpString);
 }
 
 int32_t GetClassName(HWND hWnd, char *lpClassName, int32_t nMaxCount)
@@ -156,6 +160,8 @@ BOOL SetWindowPos(HWND hWnd, int32_t hWndInsertAfter, int32_t X, int32_t Y, int3
 {
     窗口记录 *窗口 = 记下(hWnd);
     记录("SetWindowPos(%p, %d, %d, %d, %d, %d, 0x%x)", hWnd, hWndInsertAfter, X, Y, cx, cy, uFlags);
+    if (!窗口)
+        return 0;
     int32_t 宽 = 窗口->矩形.right - 窗口->矩形.left, 高 = 窗口->矩形.bottom - 窗口->矩形.top;
     if (!(uFlags & 2))
         窗口->矩形.left = X, 窗口->矩形.top = Y;
@@ -183,13 +189,15 @@ BOOL GetWindowRect(HWND hWnd, RECT *lpRect)
 void CloseWindow(HWND hWnd)
 {
     记录("CloseWindow(%p)", hWnd);
-    记下(hWnd)->样式 |= WS_MINIMIZE;
+    if (记下(hWnd))
+        记下(hWnd)->样式 |= WS_MINIMIZE;
 }
 
 void OpenIcon(HWND hWnd)
 {
     记录("OpenIcon(%p)", hWnd);
-    记下(hWnd)->样式 &= ~WS_MINIMIZE;
+    if (记下(hWnd))
+        记下(hWnd)->样式 &= ~WS_MINIMIZE;
     前台 = 焦点 = hWnd;
 }
 
@@ -204,6 +212,65 @@ HWND GetForegroundWindow(void)
 {
     记录("GetForegroundWindow() -> %p", 前台);
     return 前台;
+}
+
+HWND GetActiveWindow(void)
+{
+    记录("GetActiveWindow() -> %p", 前台);
+    return 前台;
+}
+
+/* SW_HIDE (0) hides the window; every other command shows it. */
+BOOL ShowWindowAsync(HWND hWnd, int32_t nCmdShow)
+{
+    窗口记录 *窗口 = 记下(hWnd);
+    记录("ShowWindowAsync(%p, %d) -> %d", hWnd, nCmdShow, 窗口 != NULL);
+    if (窗口)
+        窗口->隐藏 = nCmdShow == 0;
+    return 窗口 != NULL;
+}
+
+BOOL IsWindowVisible(HWND hWnd)
+{
+    窗口记录 *窗口 = 找(hWnd);
+    记录("IsWindowVisible(%p) -> %d", hWnd, 窗口 && !窗口->隐藏);
+    return 窗口 && !窗口->隐藏;
+}
+
+/* The first shown window whose place (SetWindowPos) holds the point. */
+HWND WindowFromPoint(int32_t x, int32_t y)
+{
+    HWND 结果 = NULL;
+    for (int i = 0; i < 64 && !结果; i++)
+        if (窗口表[i].句柄 && !窗口表[i].隐藏 && x >= 窗口表[i].矩形.left && x < 窗口表[i].矩形.right &&
+            y >= 窗口表[i].矩形.top && y < 窗口表[i].矩形.bottom)
+            结果 = (HWND)(intptr_t)窗口表[i].句柄;
+    记录("WindowFromPoint(%d, %d) -> %p", x, y, 结果);
+    return 结果;
+}
+
+/* No window has a scroll bar, so this fails as Windows does for a window without one. */
+BOOL GetScrollInfo(HWND hwnd, int32_t nBar, void *lpsi)
+{
+    记录("GetScrollInfo(%p, %d) -> 0: no scroll bar", hwnd, nBar);
+    return 0;
+}
+
+/* Mono hands the text over as UTF-8 whatever the code page says. Gives the UTF-16 units it needs,
+ * the terminator included when cbMultiByte is -1, or 0 when cchWideChar (not 0) is too small. The
+ * wide buffer is a copy that Mono makes of a string, so nothing is written into it. */
+int32_t MultiByteToWideChar(uint32_t CodePage, uint32_t dwFlags, const char *lpMultiByteStr, int32_t cbMultiByte,
+                            uint16_t *lpWideCharStr, int32_t cchWideChar)
+{
+    const unsigned char *字节 = (const unsigned char *)lpMultiByteStr;
+    int32_t 长 = !lpMultiByteStr ? 0 : cbMultiByte < 0 ? (int32_t)strlen(lpMultiByteStr) + 1 : cbMultiByte, 数 = 0;
+    for (int32_t i = 0; i < 长; i++)
+        数 += (字节[i] & 0xC0) == 0x80 ? 0 : 字节[i] >= 0xF0 ? 2 : 1;
+    if (cchWideChar && 数 > cchWideChar)
+        数 = 0;
+    记录("MultiByteToWideChar(%u, 0x%x, %s, %d, %d) -> %d", CodePage, dwFlags, lpMultiByteStr ? lpMultiByteStr : "NULL",
+         cbMultiByte, cchWideChar, 数);
+    return 数;
 }
 
 /* The only order known: the foreground window is on top. */
