@@ -54,7 +54,7 @@ namespace mokuai
         public int zppsl子匹配数量
         {
             // The number of groups of a stored match, less group 0 (the whole match); no matches give 0.
-            get { return 正则_匹配结果.Count == 0 ? 0 : 正则_匹配结果[0].Groups.Count - 1; }
+            get { return zz1正则.qzppsl取子匹配数量(正则_匹配结果); }
         }
 
 

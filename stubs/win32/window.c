@@ -100,9 +100,10 @@ int32_t GetWindowText(HWND hWnd, char *lpString, int32_t nMaxCount)
 
 BOOL SetWindowText(HWND hWnd, const char *lpString)
 {
+    窗口记录 *窗口 = 记下(hWnd);
     记录("SetWindowText(%p, %s)", hWnd, lpString);
-    if (记下(hWnd))
-        记下(hWnd)->标题[0] = 0;
+    if (窗口)
+        窗口->标题[0] = 0;
     return 追加(hWnd, lpString);
 }
 
@@ -188,16 +189,18 @@ BOOL GetWindowRect(HWND hWnd, RECT *lpRect)
 
 void CloseWindow(HWND hWnd)
 {
+    窗口记录 *窗口 = 记下(hWnd);
     记录("CloseWindow(%p)", hWnd);
-    if (记下(hWnd))
-        记下(hWnd)->样式 |= WS_MINIMIZE;
+    if (窗口)
+        窗口->样式 |= WS_MINIMIZE;
 }
 
 void OpenIcon(HWND hWnd)
 {
+    窗口记录 *窗口 = 记下(hWnd);
     记录("OpenIcon(%p)", hWnd);
-    if (记下(hWnd))
-        记下(hWnd)->样式 &= ~WS_MINIMIZE;
+    if (窗口)
+        窗口->样式 &= ~WS_MINIMIZE;
     前台 = 焦点 = hWnd;
 }
 
