@@ -157,14 +157,20 @@ namespace AccessHelper
             {
                 bool mustCloseConnection = false;
                 PrepareCommand(command, cn, null, commandText, commandParameters, out mustCloseConnection);
-                int val = command.ExecuteNonQuery();
-                // Detaches the caller's parameter objects from this command. A parameter still
-                // held by one command's collection cannot be added to another command's
-                // collection.
-                command.Parameters.Clear();
-                if (mustCloseConnection)
-                    cn.Close();
-                return val;
+                try
+                {
+                    int val = command.ExecuteNonQuery();
+                    if (mustCloseConnection)
+                        cn.Close();
+                    return val;
+                }
+                finally
+                {
+                    // Detaches the caller's parameter objects from this command, even when it
+                    // failed. A parameter still held by one command's collection cannot be added
+                    // to another command's collection.
+                    command.Parameters.Clear();
+                }
             }
         }
 
@@ -174,7 +180,7 @@ namespace AccessHelper
         /// Runs unparameterized SQL on the caller's connection. If the connection was closed on
         /// entry, it is opened and closed again around the statement. If it was already open, it is
         /// left open. Example: a closed connection yields mustCloseConnection true, so it is closed
-        /// before the count is returned.
+        /// before the count is returned, or the error passed on.
         /// </summary>
         public static int zx执行_返回受影响行数(OleDbConnection connection, string commandText)
         {
@@ -186,13 +192,17 @@ namespace AccessHelper
             PrepareCommand(command, connection, null, commandText, null, out mustCloseConnection);
 
             //调用cmd已经定义好的ExecuteNonquery方法，返回相应的int型结果
-
-            int returnValue = command.ExecuteNonQuery();
-            command.Parameters.Clear();
-            if (mustCloseConnection)
-                connection.Close();
-
-            return returnValue;
+            try
+            {
+                int returnValue = command.ExecuteNonQuery();
+                return returnValue;
+            }
+            finally
+            {
+                command.Parameters.Clear();
+                if (mustCloseConnection)
+                    connection.Close();
+            }
         }
 
         /// <summary>
@@ -205,18 +215,23 @@ namespace AccessHelper
         public static int ExecuteNonQuery(OleDbConnection connection, string commandText, params OleDbParameter[] commandParameters)
         {
             // Works like the connection-string overload, but the connection object outlives the
-            // call. The connection is closed only if this call opened it, and it is never disposed
-            // here.
+            // call. The connection is closed only if this call opened it, also when execution
+            // throws, and it is never disposed here.
             OleDbCommand command = new OleDbCommand();
 
             bool mustCloseConnection = false;
             PrepareCommand(command, connection, null, commandText, commandParameters, out mustCloseConnection);
-            int returnValue = command.ExecuteNonQuery();
-            command.Parameters.Clear();
-            if (mustCloseConnection)
-                connection.Close();
-
-            return returnValue;
+            try
+            {
+                int returnValue = command.ExecuteNonQuery();
+                return returnValue;
+            }
+            finally
+            {
+                command.Parameters.Clear();
+                if (mustCloseConnection)
+                    connection.Close();
+            }
         }
 
         /// <summary>
@@ -316,13 +331,17 @@ namespace AccessHelper
 
             bool mustCloseConnection = false;
             PrepareCommand(command, connection, null, commandText, null, out mustCloseConnection);
-
-            object returnValue = command.ExecuteScalar();
-            command.Parameters.Clear();
-            if (mustCloseConnection)
-                connection.Close();
-
-            return returnValue;
+            try
+            {
+                object returnValue = command.ExecuteScalar();
+                return returnValue;
+            }
+            finally
+            {
+                command.Parameters.Clear();
+                if (mustCloseConnection)
+                    connection.Close();
+            }
         }
 
         /// <summary>
@@ -335,17 +354,22 @@ namespace AccessHelper
         public static object ExecuteScalar(OleDbConnection connection, string commandText, params OleDbParameter[] commandParameters)
         {
             // Parameterized scalar query on the caller's connection. The connection is closed only
-            // when this call opened it.
+            // when this call opened it, also when the query throws.
             OleDbCommand cmd = new OleDbCommand();
 
             bool mustCloseConnection = false;
             PrepareCommand(cmd, connection, null, commandText, commandParameters, out mustCloseConnection);
-            object val = cmd.ExecuteScalar();
-            cmd.Parameters.Clear();
-            if (mustCloseConnection)
-                connection.Close();
-
-            return val;
+            try
+            {
+                object val = cmd.ExecuteScalar();
+                return val;
+            }
+            finally
+            {
+                cmd.Parameters.Clear();
+                if (mustCloseConnection)
+                    connection.Close();
+            }
         }
 
         /// <summary>
@@ -739,8 +763,8 @@ namespace AccessHelper
         }
 
         /// <summary>
-        /// Fills a DataSet inside the caller's transaction. On success the connection stays open,
-        /// unless PrepareCommand itself opened it.
+        /// Fills a DataSet inside the caller's transaction. The connection stays open, unless
+        /// PrepareCommand itself opened it.
         /// </summary>
         public static DataSet zx执行_返回dateset(OleDbTransaction transaction, string commandText)
         {
@@ -761,10 +785,10 @@ namespace AccessHelper
             }
             catch
             {
-                // On failure the transaction's connection is closed whether or not this call
-                // opened it. That ends the transaction, so the caller cannot commit afterwards,
-                // and the method returns null.
-                transaction.Connection.Close();
+                // On failure the transaction's connection is closed only if this call opened it,
+                // so the caller can still commit or roll back; the method returns null.
+                if (mustCloseConnection)
+                    transaction.Connection.Close();
                 if (da != null)
                     da.Dispose();
                 returnDataSet = null;
@@ -781,8 +805,7 @@ namespace AccessHelper
         /// <returns>返回DataSet对象</returns>
         public static DataSet ExecuteDataset(OleDbTransaction transaction, string commandText, params OleDbParameter[] commandParameters)
         {
-            // Parameterized form of zx执行_返回dateset. It also closes the transaction's connection on
-            // any fill error and returns null.
+            // Parameterized form of zx执行_返回dateset, with the same rule on a fill error.
             OleDbCommand command = new OleDbCommand();
 
             bool mustCloseConnection = false;
@@ -799,7 +822,8 @@ namespace AccessHelper
             }
             catch
             {
-                transaction.Connection.Close();
+                if (mustCloseConnection)
+                    transaction.Connection.Close();
                 if (da != null)
                     da.Dispose();
                 returnDataSet = null;
