@@ -187,6 +187,7 @@ namespace mokuai.Tests
             {
                 xz4下载 下载 = new xz4下载();
                 下载.sdjd速度进度_阻塞线程(服务器.地址 + "a", Path.GetTempFileName(), () => "", null, null);
+                Assert.Equal(100, 下载.xzjd下载进度);                  // all of it, before any tick
                 MethodInfo 计时 = typeof(xz4下载).GetMethod("jsq计时器_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
                 计时.Invoke(下载, new object[] { null, EventArgs.Empty });   // one second: all 100 KB
                 Assert.Equal(100, 下载.xzsd下载速度);

@@ -172,6 +172,19 @@ namespace mokuai.Tests
                 sjxlbk数据_新列表框<网站行>.scsyxzh删除所有选中行(表格, "表", 数据源, 0);
                 Assert.Equal(1, 表格.RowCount);
                 Assert.Equal("甲", 首值("SELECT group_concat(名称) FROM 表"));
+
+                foreach (string 名称 in new[] { "丙", "丁" })       // rows 0 and 2 go, the lower one first
+                {
+                    表格.Rows.Add(名称, null);
+                    数据源.Add(new 网站行 { 名称 = 名称 });
+                }
+                表格.CurrentCell = 表格[0, 1];
+                表格.ClearSelection();
+                表格.Rows[2].Selected = true;
+                表格.Rows[0].Selected = true;
+                sjxlbk数据_新列表框<网站行>.scsyxzh删除所有选中行(表格, "表", 数据源);
+                Assert.Equal("丙", string.Join(",", 数据源.ConvertAll(行 => 行.名称)));
+                Assert.Equal(1, 表格.RowCount);
             }
         }
     }

@@ -49,7 +49,8 @@ namespace mokuai.Tests
                 Assert.Equal(4, 进度条.Value);
                 进度条.zjd1置进度(0);
                 Assert.Equal(4, 进度条.Value);
-                进度条.zjd1置进度(10);
+                进度条.zjd1置进度(15);                       // above Maximum: Maximum
+                Assert.Equal(10, 进度条.Value);
                 进度条.zjd2置进度_加1();
                 进度条.zjd1置进度(5);
                 Assert.Equal(10, 进度条.Value);
@@ -62,6 +63,9 @@ namespace mokuai.Tests
                 条.zjd1置进度(1);
                 条.zjd2置进度_加1();
                 条.zjd2置进度_加1();
+                Assert.Equal(2, 条.Value);
+                条.csh初始化(2);
+                条.zjd1置进度(5);
                 Assert.Equal(2, 条.Value);
             }
         }
@@ -172,6 +176,54 @@ namespace mokuai.Tests
         }
 
         [Fact]
+        public void 新列表框单元格_两个表各编辑各的_没要的列不编辑()
+        {
+            using (Form 窗口 = new Form { Width = 400, Height = 300 })
+            {
+                测试表格 甲 = new 测试表格 { AllowUserToAddRows = false }, 乙 = new 测试表格 { AllowUserToAddRows = false, Top = 150 };
+                foreach (测试表格 表 in new[] { 甲, 乙 })
+                {
+                    表.Columns.Add("a", "a");
+                    表.Columns.Add("b", "b");
+                    表.Rows.Add("一", "二");
+                    窗口.Controls.Add(表);
+                }
+                窗口.Show();
+                var 单元格 = new kj41xlbkdyg新列表框单元格();
+                CheckBox 多行 = new CheckBox();
+                单元格.xsdh显示多行_选择框切换(甲, 多行);
+                多行.Checked = true;
+                多行.Checked = false;                        // with no cell being edited
+                单元格.sjjrbjms双击进入编辑模式_事件(甲, new[] { 1 });
+                单元格.sjjrbjms双击进入编辑模式_事件(乙, new[] { 1 });
+                甲.双击(0, 0);                                // column 0 was never asked for
+                Assert.False(甲.IsCurrentCellInEditMode);
+                甲.双击(1, 0);
+                选中全文(甲, 0, 1);
+                Assert.False(乙.IsCurrentCellInEditMode);
+                甲.移动();
+                Assert.Equal(DataGridViewAutoSizeRowsMode.None, 甲.AutoSizeRowsMode);
+            }
+        }
+
+        [Fact]
+        public void 浏览器_窗口线程上跳转不卡住()
+        {
+            bool 返回了 = false;
+            Thread 窗口线程 = new Thread(() =>      // its loop runs on, for the navigating thread's Invoke
+            {
+                Form 窗口 = new Form();
+                WebBrowser 浏览器 = new WebBrowser();
+                窗口.Controls.Add(浏览器);
+                窗口.Shown += delegate { kjllq浏览器.tz跳转_线程中高(窗口, 浏览器, "about:blank"); 返回了 = true; };
+                Application.Run(窗口);
+            }) { IsBackground = true };
+            窗口线程.SetApartmentState(ApartmentState.STA);
+            窗口线程.Start();
+            Assert.True(界面.等待(() => 返回了));
+        }
+
+        [Fact]
         public void 菜单_弹出与打勾取消()
         {
             using (Form 窗口 = new Form())
@@ -207,26 +259,37 @@ namespace mokuai.Tests
             {
                 测试标签 标签 = new 测试标签 { Location = new Point(20, 10), Size = new Size(80, 20) };
                 窗口.Controls.Add(标签);
+                Panel 面板 = new Panel { Location = new Point(30, 40) };      // a second label, in a panel
+                测试标签 乙 = new 测试标签 { Location = new Point(4, 6), Size = new Size(60, 10) };
+                面板.Controls.Add(乙);
+                窗口.Controls.Add(面板);
                 窗口.Show();
-                ContextMenuStrip 菜单 = new ContextMenuStrip();
+                ContextMenuStrip 菜单 = new ContextMenuStrip(), 乙菜单 = new ContextMenuStrip();
                 菜单.Items.Add("项");
+                乙菜单.Items.Add("乙项");
                 标签.yrxscd移入显示菜单(窗口, 菜单);
+                乙.yrxscd移入显示菜单(窗口, 乙菜单);
                 标签.移入();
                 Assert.True(菜单.Visible);
-                Assert.Equal(new Point(160, 70), 菜单.Location);
+                Assert.False(乙菜单.Visible);
+                Assert.Equal(标签.PointToScreen(new Point(40, 10)), 菜单.Location);
                 菜单.Close();
+                乙.移入();
+                Assert.Equal(乙.PointToScreen(new Point(30, 5)), 乙菜单.Location);
+                乙菜单.Close();
             }
         }
 
         [Fact]
         public void 拖拽_拖入文件取第一个路径()
         {
-            DragEventArgs 拖入 = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "/甲", "/乙" }), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Link, DragDropEffects.None);
+            DragDropEffects 文件管理器 = DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link;
+            DragEventArgs 拖入 = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "/甲", "/乙" }), 0, 0, 0, 文件管理器, DragDropEffects.None);
             tz1拖拽.trxg拖入效果_文件_DragEnter(拖入);
             Assert.Equal(DragDropEffects.Link, 拖入.Effect);
             Assert.Equal("/甲", tz1拖拽.qtrwjlj取拖入文件路径_DragDrop(拖入));
 
-            DragEventArgs 文字 = new DragEventArgs(new DataObject("文字"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            DragEventArgs 文字 = new DragEventArgs(new DataObject("文字"), 0, 0, 0, 文件管理器, DragDropEffects.None);
             tz1拖拽.trxg拖入效果_文件_DragEnter(文字);
             Assert.Equal(DragDropEffects.None, 文字.Effect);
             Assert.Equal("", tz1拖拽.qtrwjlj取拖入文件路径_DragDrop(文字));
@@ -325,6 +388,24 @@ namespace mokuai.Tests
             监听.Stop();
             Assert.Equal("完败", 记录);
             Assert.Equal(1000, new FileInfo(文件).Length);
+
+            监听 = new TcpListener(IPAddress.Loopback, 0);          // sends 1000 bytes, then resets
+            监听.Start();
+            new Thread(() =>
+            {
+                Socket 连接 = 监听.AcceptSocket();
+                连接.Receive(new byte[4096]);
+                连接.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 5000\r\n\r\n"));
+                连接.Send(内容, 1000, SocketFlags.None);
+                Thread.Sleep(200);
+                连接.LingerState = new LingerOption(true, 0);
+                连接.Close();
+            }) { IsBackground = true }.Start();
+            xz4下载 断了 = new xz4下载();
+            断了.sdjd速度进度_阻塞线程("http://127.0.0.1:" + ((IPEndPoint)监听.LocalEndpoint).Port + "/", 文件, () => 记录 += "完", null, () => 记录 += "败");
+            监听.Stop();
+            Assert.Equal("完败败", 记录);
+            Assert.False(断了.文件流.CanWrite);
         }
 
         [Fact]

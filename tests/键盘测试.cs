@@ -36,6 +36,10 @@ namespace mokuai.Tests
             Assert.Equal(new[] { 18, 116, -116, -18 }, 键盘记录.取出());
             jp1键盘.mnaj模拟按键("ctrl+没有的键");
             Assert.Empty(键盘记录.取出());
+            jp1键盘.mnaj模拟按键("ctrl+0");                 // a 0 key keeps its modifiers
+            Assert.Equal(new[] { 17, 48, -48, -17 }, 键盘记录.取出());
+            jp1键盘.mnaj模拟按键("right shift+a");          // no Windows key with it
+            Assert.Equal(new[] { 16, 65, -65, -16 }, 键盘记录.取出());
         }
 
         [Fact]

@@ -3,7 +3,7 @@
  * that, after every navigation, navigates again to a javascript: URL or a fixed address through
  * tzxc跳转_线程高. That method marshals to the browser's thread with Invoke and skips browsers that are
  * hidden or have no handle. Reading the page, going back and going forward act at once. Private
- * static fields are shared by every call, so a later call replaces what earlier handlers read.
+ * static fields are shared by every call, so a later call replaces what an earlier one stored.
  * Feature switches go straight to CoInternetSetFeatureEnabled in urlmon.
  */
 using System;
@@ -48,8 +48,7 @@ namespace mokuai
         private static Form ck窗口;
         private static int xc线程号 = 0;
         /// <summary>
-        /// Read by the progress handlers when they run, not when they subscribe, so the last bar
-        /// passed in wins for every browser.
+        /// The last bar and label passed to bzh标准化_加入状态和进度地址栏; its handlers use their own.
         /// </summary>
         private static ToolStripProgressBar jdt进度条;
         private static ToolStripStatusLabel zt状态标签;
@@ -148,8 +147,8 @@ namespace mokuai
                 jnzll仅内置浏览(ly留言浏览器_上);
                 ly留言浏览器_上.tzxc跳转_线程高(统计人次视频地址);
                 // Navigate only starts loading, so this reads whatever document the browser holds
-                // at this moment.
-                ly留言源码 = ly留言浏览器_上.qwzym取完整源码();
+                // at this moment, or "" while it has none.
+                ly留言源码 = ly留言浏览器_上.qym取源码();
                 // A 396 by 2 white strip placed at Y 38, offset 1 pixel inside the border.
                 Panel val = new Panel();
                 val.Left = 1;
@@ -173,9 +172,8 @@ namespace mokuai
         }  
 
         /// <summary>
-        /// A side flag of 0 goes through the X = 0 branch at the top left. Any other value passes
-        /// the primary screen's working-area right edge as X, for example 1920 on a 1920-pixel-wide
-        /// screen, which selects the right-anchored branch.
+        /// A side flag of 0 goes through the X = 0 branch at the top left. Any other value places
+        /// the 400-pixel panel 3 pixels from the control's right edge, in the right-anchored branch.
         /// </summary>
         public static void ly留言(Control this窗口, string 统计人次视频地址, string 统计在线人数网盘地址, int 停左0停右1)
         {
@@ -185,23 +183,25 @@ namespace mokuai
             }
             else
             {
-                Screen primaryScreen = Screen.PrimaryScreen;
-                ly留言(this窗口, 统计人次视频地址, 统计在线人数网盘地址, primaryScreen.WorkingArea.Right, 0);
+                ly留言(this窗口, 统计人次视频地址, 统计在线人数网盘地址, this窗口 == null ? 0 : this窗口.ClientSize.Width - 403, 0);
             }
         }
 
         /// <summary>
         /// Adds two Navigated handlers that fire in subscription order on every navigation, so each
-        /// navigation is followed by a navigate to the first address and then to the second.
+        /// navigation is followed by a navigate to the first address and then to the second. The
+        /// navigations to those two addresses themselves are not followed, or they would never end.
         /// </summary>
         public static void tj统计(WebBrowser 浏览器, string 统计人次视频地址, string 统计在线人数网盘地址)
         {
+            bool 统计页(Uri 地址) => 地址 == new Uri(统计人次视频地址) || 地址 == new Uri(统计在线人数网盘地址);
             // The InvokeRequired test runs only once, at subscription. The branch chosen here
             // decides whether the handlers wrap their calls in Invoke.
             if (浏览器.InvokeRequired)
             {
                 浏览器.Navigated += delegate (object sender, WebBrowserNavigatedEventArgs e)
                 {
+                    if (统计页(e.Url)) return;
                     浏览器.Invoke(new Action(delegate
                     {
                         浏览器.tzxc跳转_线程高(统计人次视频地址);
@@ -209,6 +209,7 @@ namespace mokuai
                 };
                 浏览器.Navigated += delegate (object sender, WebBrowserNavigatedEventArgs e)
                 {
+                    if (统计页(e.Url)) return;
                     浏览器.Invoke(new Action(delegate
                     {
                         浏览器.tzxc跳转_线程高(统计在线人数网盘地址);
@@ -218,10 +219,12 @@ namespace mokuai
             }
             浏览器.Navigated += delegate (object sender, WebBrowserNavigatedEventArgs e)
             {
+                if (统计页(e.Url)) return;
                 浏览器.tzxc跳转_线程高(统计人次视频地址);
             };
             浏览器.Navigated += delegate (object sender, WebBrowserNavigatedEventArgs e)
             {
+                if (统计页(e.Url)) return;
                 浏览器.tzxc跳转_线程高(统计在线人数网盘地址);
             };
         }
@@ -240,7 +243,8 @@ namespace mokuai
 
         /// <summary>
         /// Stores the label and bar in the shared static fields. It then wires the same javascript:
-        /// URL as bzh标准化 plus status and progress handlers onto the browser.
+        /// URL as bzh标准化 plus status and progress handlers onto the browser, which show this
+        /// browser's status and progress on the label and bar given here.
         /// </summary>
         public static void bzh标准化_加入状态和进度地址栏(this WebBrowser 浏览器, ToolStripStatusLabel 标签, ToolStripProgressBar 进度条)
         {
@@ -261,7 +265,7 @@ namespace mokuai
                     浏览器.StatusTextChanged += new EventHandler((object sender, EventArgs e) =>
                     {
                         // A null StatusText shows the fixed welcome text instead.
-                        zt状态标签.Text = 浏览器.StatusText == null ? "欢迎使用至上搜索神器" : 浏览器.StatusText;
+                        标签.Text = 浏览器.StatusText == null ? "欢迎使用至上搜索神器" : 浏览器.StatusText;
                     });
                 }));
 
@@ -273,11 +277,11 @@ namespace mokuai
                         // A MaximumProgress of 0 or less gives 0 and so avoids dividing by zero.
                         // The result is clamped to the bar's own Minimum and Maximum.
                         int num = e.MaximumProgress > 0 ? (int)(e.CurrentProgress * 100 / e.MaximumProgress) : 0;
-                        jdt进度条.Value = Math.Max(jdt进度条.Minimum, Math.Min(jdt进度条.Maximum, num));
+                        进度条.Value = Math.Max(进度条.Minimum, Math.Min(进度条.Maximum, num));
                         // Once the document reports Complete, the bar is forced to 100 whatever
                         // the computed value was.
                         if (浏览器.ReadyState == WebBrowserReadyState.Complete)
-                            jdt进度条.Value = 100;
+                            进度条.Value = 100;
                     });
                 }));
             }
@@ -286,40 +290,36 @@ namespace mokuai
 
                 浏览器.StatusTextChanged += new EventHandler((object sender, EventArgs e) =>
                 {
-                    zt状态标签.Text = 浏览器.StatusText == null ? "欢迎使用至上搜索神器" : 浏览器.StatusText;
+                    标签.Text = 浏览器.StatusText == null ? "欢迎使用至上搜索神器" : 浏览器.StatusText;
                 });
 
                 浏览器.ProgressChanged += new WebBrowserProgressChangedEventHandler((object sender, WebBrowserProgressChangedEventArgs e) =>
                 {
                     int num = e.MaximumProgress > 0 ? (int)(e.CurrentProgress * 100 / e.MaximumProgress) : 0;
-                    jdt进度条.Value = Math.Max(jdt进度条.Minimum, Math.Min(jdt进度条.Maximum, num));
+                    进度条.Value = Math.Max(进度条.Minimum, Math.Min(进度条.Maximum, num));
                     if (浏览器.ReadyState == WebBrowserReadyState.Complete)
-                        jdt进度条.Value = 100;
+                        进度条.Value = 100;
                 });
             }
         }   
 
         /// <summary>
         /// Reads the non-public static DefaultFlags of WebBrowser by reflection and keeps its text.
-        /// It swaps the substring 16777216 for 0 and writes the text back.
+        /// It clears the flag 16777216 and writes the number back.
         /// </summary>
         public static void jnzll仅内置浏览(this WebBrowser 浏览器)
         {
             mr默认标志 = typeof(WebBrowser).GetProperty("DefaultFlags", BindingFlags.Static | BindingFlags.NonPublic).GetValue(typeof(WebBrowser), null).ToString();
-            typeof(WebBrowser).GetProperty("DefaultFlags", BindingFlags.Static | BindingFlags.NonPublic).SetValue(typeof(WebBrowser), mr默认标志.Replace("16777216", "0"), null);
+            typeof(WebBrowser).GetProperty("DefaultFlags", BindingFlags.Static | BindingFlags.NonPublic).SetValue(typeof(WebBrowser), Convert.ToInt32(mr默认标志) & ~16777216, null);
             // The first handler, after each navigation, navigates to a javascript: URL that sets
             // window.onbeforeunload to an empty function.
             浏览器.Navigated += delegate
             {
                 浏览器.tzxc跳转_线程高("javascript:(window.onbeforeunload=function(){});");
             };
-            // The second handler calls bzh标准化 on every navigation, and each call subscribes one
-            // more Navigated handler. The number of handlers therefore grows by one with each
+            // bzh标准化 subscribes the second handler, once, so its script also follows each
             // navigation.
-            浏览器.Navigated += delegate
-            {
-                浏览器.bzh标准化();
-            };
+            浏览器.bzh标准化();
         }
 
         /// <summary>
@@ -415,9 +415,9 @@ namespace mokuai
         }
 
         /// <summary>
-        /// Runs the navigation on a new AboveNormal-priority thread, then blocks the caller in Join
-        /// until that thread ends. That thread in turn waits in Invoke until the browser's thread
-        /// has called Navigate.
+        /// Runs the navigation on a new AboveNormal-priority thread. A caller off the browser's
+        /// thread is blocked in Join until that thread ends; that thread in turn waits in Invoke
+        /// until the browser's thread has called Navigate, so the browser's own thread goes on.
         /// </summary>
         public static void tz跳转_线程中高(Form this窗口, WebBrowser 浏览器, string 网址)
         {
@@ -432,7 +432,7 @@ namespace mokuai
                 val.Priority = ThreadPriority.AboveNormal;
                 val.Start();
                 xc线程号 = val.ManagedThreadId;
-                if (val.IsAlive)
+                if (val.IsAlive && 浏览器.InvokeRequired)
                 {
                     val.Join();
                 }

@@ -1,6 +1,5 @@
 // The four functions the snippets of bm1编码 call, run once in its engine by its static constructor.
-// JScriptEvaluate runs a source inside a function, so each is assigned to a global name rather than
-// declared.
+// Each is assigned to a global name, where the snippets evaluated later in the same engine find it.
 
 // The UTF-8 bytes of the text, one char per byte.
 utf16to8 = function (文本) { return unescape(encodeURIComponent(文本)); };

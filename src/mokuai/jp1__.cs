@@ -403,8 +403,7 @@ namespace mokuai
 
         /// <summary>
         /// Only modifier keys get friendly names; every other key falls to Keys.ToString, except
-        /// Space, which gets its own label. Keys.Menu is not listed, so it comes back as "Menu",
-        /// and Keys.F5 comes back as "F5".
+        /// Space, which gets its own label. Keys.F5 comes back as "F5".
         /// </summary>
         public static string qjwb取键文本_用户视角(Keys 键)
         {
@@ -412,7 +411,9 @@ namespace mokuai
             switch (键)
             {
                 case Keys.Alt:
+                case Keys.Menu:
                 case Keys.LMenu:
+                case Keys.RMenu:
                     b = "alt";
                     break;
                 case Keys.ControlKey:
@@ -531,10 +532,9 @@ namespace mokuai
                 keyModifiers |= KeyModifiers.Alt;
             }
 
-            // Whichever way each IIf chooses, the flag is set when the text contains "RIGHT",
-            // "RWIN", "右WIN" or "92". For example, "right shift+A" gets WindowsKey as well as
-            // Shift.
-            if (text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "RIGHT", "RWIN").ToString(), 0) >= 0 || text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "92", "右WIN").ToString(), 0) >= 0 || text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "右WIN", "RIGHT").ToString(), 0) >= 0 || text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "右WIN", "92").ToString(), 0) >= 0)
+            // Whichever way each IIf chooses, the flag is set when the text contains "RWIN",
+            // "右WIN" or "92". For example, "right shift+A" gets Shift alone.
+            if (text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "RWIN", "RWIN").ToString(), 0) >= 0 || text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "92", "右WIN").ToString(), 0) >= 0 || text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "右WIN", "RWIN").ToString(), 0) >= 0 || text.IndexOf(VB.Interaction.IIf(text.IndexOf("RIGHT", 0) >= 0, "右WIN", "92").ToString(), 0) >= 0)
             {
                 keyModifiers |= KeyModifiers.WindowsKey;
             }
@@ -552,9 +552,9 @@ namespace mokuai
                 keyModifiers |= KeyModifiers.Shift;
             }
 
-            // This runs last and overrides every earlier flag. Any "0" in the text, even inside a
-            // key name like "F10" or "Ctrl+0", yields None.
-            if (text.IndexOf("NONE", 0) >= 0 || text.IndexOf("0", 0) >= 0)
+            // This runs last and overrides every earlier flag: "NONE" anywhere, or the text "0"
+            // alone, yields None. A key such as "F10" or "Ctrl+0" keeps its modifiers.
+            if (text.IndexOf("NONE", 0) >= 0 || text == "0")
             {
                 keyModifiers = KeyModifiers.None;
             }
@@ -785,7 +785,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, Microsoft.VisualBasic.Conversion.Str(Microsoft.VisualBasic.VBMath.Rnd()));                       //插入替换项
+                    stringBuilder.Insert(startIndex, r20200815.next数量数字());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }

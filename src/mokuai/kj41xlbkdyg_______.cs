@@ -1,10 +1,9 @@
 /*
  * Makes DataGridView cells start text editing when entered, double-clicked or on Enter, with the
  * whole text selected, limited to one column index or an array of them. Every setup method stores
- * the grid in a shared field that all handlers read, so the handlers act on whichever grid was
- * registered last, and each setup also hooks the Enter key. The multi-line helpers switch the
- * editing text box to word wrap with a vertical scrollbar and auto-sized displayed rows, and
- * switch it back when a cell is left.
+ * the grid in a field, and each setup also hooks the Enter key; the handlers act on the grid that
+ * raised the event. The multi-line helpers switch the editing text box to word wrap with a
+ * vertical scrollbar and auto-sized displayed rows, and switch it back when a cell is left.
  */
 using System;
 using System.Linq;
@@ -21,12 +20,9 @@ namespace mokuai
         int 当前编辑行;
         int 当前编辑列;
 
-        /// <summary>
-        /// This is also the backing field of the double-click array property below, and the
-        /// cell-enter handler checks it too, so an array passed to a double-click setup also
-        /// filters cell entry.
-        /// </summary>
         int[] _单击编辑列数组;
+
+        int[] 双击编辑列数组_;
 
         CheckBox 选择框_;
 
@@ -36,15 +32,18 @@ namespace mokuai
         /// </summary>
         public int _单击编辑列 { get; set; }
 
-        public int _双击编辑列 { get; set; }
+        /// <summary>
+        /// -1, no single double-click column, until a setup or the caller sets one.
+        /// </summary>
+        public int _双击编辑列 { get; set; } = -1;
 
         public int[] _双击编辑列数组
         {
             get
             {
-                return _单击编辑列数组;
+                return 双击编辑列数组_;
             }
-            set { _单击编辑列数组 = value; }
+            set { 双击编辑列数组_ = value; }
         }
 
         public CheckBox _选择框 { get => 选择框_; set => 选择框_ = value; }
@@ -53,7 +52,8 @@ namespace mokuai
         public void hchh回车换行() //加快进入编辑单元格速度
         {
             // Adds an anonymous KeyDown handler that cannot be removed, and every setup call adds
-            // another one.
+            // another one. It keeps the grid it was added to.
+            DataGridView 新列表框 = this.新列表框;
             新列表框.KeyDown += delegate (object sender, KeyEventArgs e)
             {
 
@@ -137,8 +137,7 @@ namespace mokuai
         public void xsdh显示多行_当前编辑单元格(DataGridView 新列表框)
         {
             // MouseMove and CellMouseUp both switch the editor to the wrapped multi-line view, and
-            // CellLeave switches it back; the handlers use the stored grid field, not this
-            // parameter.
+            // CellLeave switches it back, each on the grid that raised it.
             新列表框.MouseMove += FormatChange;
 
             新列表框.CellMouseUp += CellMouseDown;
@@ -163,18 +162,18 @@ namespace mokuai
                 }
                 else
                 {
+                    // Unsubscribed first, so they go even when no cell is being edited.
+                    新列表框.MouseMove -= FormatChange;
+
+                    新列表框.CellMouseUp -= CellMouseDown;
+
+                    新列表框.CellLeave -= CellMouseLeave;
                     try
                     {
                         DataGridViewTextBoxEditingControl cso控件 = (DataGridViewTextBoxEditingControl)新列表框.EditingControl;
                         cso控件.ScrollBars = ScrollBars.None;
                         cso控件.WordWrap = false;
                         新列表框.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
-
-                        新列表框.MouseMove -= FormatChange;
-
-                        新列表框.CellMouseUp -= CellMouseDown;
-
-                        新列表框.CellLeave -= CellMouseLeave;
                     }
                     catch { }
 
@@ -195,7 +194,7 @@ namespace mokuai
                 {
                     if (e.ColumnIndex == _单击编辑列)
                     {
-                        jrbjms进入编辑模式(新列表框, e.RowIndex, e.ColumnIndex);
+                        jrbjms进入编辑模式((DataGridView)sender, e.RowIndex, e.ColumnIndex);
                     }
 
                 }
@@ -207,7 +206,7 @@ namespace mokuai
                     {
                         if (e.ColumnIndex == _单击编辑列数组[i])
                         {
-                            jrbjms进入编辑模式(新列表框, e.RowIndex, e.ColumnIndex);
+                            jrbjms进入编辑模式((DataGridView)sender, e.RowIndex, e.ColumnIndex);
                         }
                     }
                 }
@@ -227,7 +226,7 @@ namespace mokuai
                 {
                     if (e.ColumnIndex == _双击编辑列)
                     {
-                        jrbjms进入编辑模式(新列表框, e.RowIndex, e.ColumnIndex);
+                        jrbjms进入编辑模式((DataGridView)sender, e.RowIndex, e.ColumnIndex);
                     }
 
                 }
@@ -238,7 +237,7 @@ namespace mokuai
                     {
                         if (e.ColumnIndex == _双击编辑列数组[i])
                         {
-                            jrbjms进入编辑模式(新列表框, e.RowIndex, e.ColumnIndex);
+                            jrbjms进入编辑模式((DataGridView)sender, e.RowIndex, e.ColumnIndex);
                         }
                     }
                 }
@@ -255,6 +254,7 @@ namespace mokuai
 
             try
             {
+                DataGridView 新列表框 = (DataGridView)sender;
                 // When no cell is in edit mode, EditingControl is null and the resulting exception
                 // is caught, so mouse moves outside editing change nothing.
                 DataGridViewTextBoxEditingControl cso控件 = (DataGridViewTextBoxEditingControl)新列表框.EditingControl;
@@ -274,6 +274,7 @@ namespace mokuai
         {
             try
             {
+                DataGridView 新列表框 = (DataGridView)sender;
                 DataGridViewTextBoxEditingControl cso控件 = (DataGridViewTextBoxEditingControl)新列表框.EditingControl;
                 cso控件.ScrollBars = ScrollBars.Vertical;
                 cso控件.WordWrap = true;
@@ -286,6 +287,7 @@ namespace mokuai
         {
             try
             {
+                DataGridView 新列表框 = (DataGridView)sender;
                 DataGridViewTextBoxEditingControl cso控件 = (DataGridViewTextBoxEditingControl)新列表框.EditingControl;
                 cso控件.ScrollBars = ScrollBars.None;
                 cso控件.WordWrap = false;

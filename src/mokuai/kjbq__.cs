@@ -1,6 +1,6 @@
 /*
  * Remembers one label, form and menu in shared static fields and pops the menu up when the pointer
- * enters the label; each call overwrites them, so every hooked label uses the latest trio.
+ * enters the label; entering a hooked label first puts back the trio it was hooked with.
  */
 using System;
 using System.Web;
@@ -20,15 +20,22 @@ namespace mokuai
             当前标签 = 标签;
             当前窗口 = this窗口;
             当前菜单 = 弹出菜单;
-            标签.MouseEnter += 移入时显示菜单;
+            标签.MouseEnter += delegate (object sender, EventArgs e)
+            {
+                当前标签 = 标签;
+                当前窗口 = this窗口;
+                当前菜单 = 弹出菜单;
+                移入时显示菜单(sender, e);
+            };
         }
 
         private static void 移入时显示菜单(object sender, EventArgs e)
         {
-            Point 窗口位置 = 当前窗口.Location;
-            Point 标签位置 = 当前标签.Location;
-            // The menu is placed by adding the form location, the label location and half the
-            // label's size, e.g. form (100,50), label (20,10), size 80×20 gives (160,70).
+            // The form's client area on screen, and the label within it through any panels.
+            Point 窗口位置 = 当前窗口.PointToScreen(Point.Empty);
+            Point 标签位置 = 当前窗口.PointToClient(当前标签.PointToScreen(Point.Empty));
+            // The menu is placed by adding those and half the label's size, e.g. client area at
+            // (104,76), label (20,10), size 80×20 gives (164,96).
             当前菜单.Show(窗口位置.X + 标签位置.X + 当前标签.Width / 2, 窗口位置.Y + 标签位置.Y + 当前标签.Height / 2);
         }
     }

@@ -25,14 +25,14 @@ namespace mokuai
             进度条.GetCurrentParent().Invoke((Action)(() =>
             {
                 // Non-positive values are ignored, and once Value reaches Maximum later calls
-                // change nothing.
+                // change nothing. A value above Maximum sets Maximum.
                 if (值 <= 0)
                 {
                 }
                 else if (进度条.Value >= 进度条.Maximum)
                 {
                 }
-                else 进度条.Value = 值;
+                else 进度条.Value = Math.Min(值, 进度条.Maximum);
             }));
         }
         public static void zjd1置进度(this ProgressBar 进度条 , int 值)
@@ -45,7 +45,7 @@ namespace mokuai
                 else if (进度条.Value >= 进度条.Maximum)
                 {
                 }
-                else 进度条.Value = 值;
+                else 进度条.Value = Math.Min(值, 进度条.Maximum);
             }));
         }
         public static void zjd2置进度_加1(this ToolStripProgressBar 进度条)

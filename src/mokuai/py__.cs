@@ -2,7 +2,7 @@
  * Encodes and decodes text by building a small JScript snippet and evaluating it in one shared
  * engine. Each snippet is a function definition plus a call that passes the input as a
  * single-quoted literal. js文本 escapes the input so it stays one literal, eval runs the snippet,
- * and the result is turned into a string. The functions the snippets call (js_base64, utf16to8,
+ * and the value of that call, the snippet's last statement, is turned into a string. The functions the snippets call (js_base64, utf16to8,
  * strToHexCharCode) come from bm1编码.js, embedded in the library and run once in the engine by the
  * static constructor. GBK, which the engine does not know, comes straight from .NET instead.
  */
@@ -31,28 +31,28 @@ namespace mokuai
             string url编码_base64 = "function bm编码Base64(a) { return js_base64.encode(a); }";
             // The input is escaped by js文本 before it goes between the single quotes, so quotes or
             // line breaks in it cannot end the literal early.
-            string code = url编码_base64 + "  return bm编码Base64('" + js文本(欲编码字符串) + "');";
+            string code = url编码_base64 + "  bm编码Base64('" + js文本(欲编码字符串) + "');";
             return eval(code).ToString();
         }
 
         public static string jm解码Base64(string 欲解码字符串)
         {
             string url编码_base64 = "function jm解码Base64(a) { return js_base64.decode(a); }";
-            string code = url编码_base64 + "  return jm解码Base64('" + js文本(欲解码字符串) + "');";
+            string code = url编码_base64 + "  jm解码Base64('" + js文本(欲解码字符串) + "');";
             return eval(code).ToString();
         }
 
         public static string dn电脑utf8_文本_中文数字混输在war3有问题(string 欲编码字符串)
         {
             string url编码_base64 = "function dn电脑utf8_文本_中文数字混输在war3有问题(a) { return strToHexCharCode(a); }";
-            string code = url编码_base64 + "  return dn电脑utf8_文本_中文数字混输在war3有问题('" + js文本(欲编码字符串) + "');";
+            string code = url编码_base64 + "  dn电脑utf8_文本_中文数字混输在war3有问题('" + js文本(欲编码字符串) + "');";
             return eval(code).ToString();
         }
 
         public static string dn电脑utf8_文本(string 欲编码字符串)
         {
             string url编码_base64 = "function dn电脑utf8_文本(a) { return utf16to8(a); }";
-            string code = url编码_base64 + "  return dn电脑utf8_文本('" + js文本(欲编码字符串) + "');";
+            string code = url编码_base64 + "  dn电脑utf8_文本('" + js文本(欲编码字符串) + "');";
             return eval(code).ToString();
         }
 
@@ -84,7 +84,7 @@ namespace mokuai
             // encodeURIComponent percent-encodes the UTF-8 bytes of the text, so "a b" becomes
             // "a%20b".
             string url编码_base64 = "function urlUTF8(a) { return encodeURIComponent(a); }";
-            string code = url编码_base64 + "  return urlUTF8('" + js文本(欲编码字符串) + "');";
+            string code = url编码_base64 + "  urlUTF8('" + js文本(欲编码字符串) + "');";
             return eval(code).ToString();
         }
 
@@ -100,7 +100,7 @@ namespace mokuai
             // decodeURIComponent raises an engine error on a malformed sequence such as a lone
             // "%", and eval passes that error on to the caller.
             string url编码_base64 = "function jm解码urlUTF8(a) { return decodeURIComponent(a); }";
-            string 解码 = url编码_base64 + "  return jm解码urlUTF8('" + js文本(欲解码字符串) + "');";
+            string 解码 = url编码_base64 + "  jm解码urlUTF8('" + js文本(欲解码字符串) + "');";
             return eval(解码).ToString();
         }
 
@@ -114,7 +114,7 @@ namespace mokuai
         {
             // The UCS-2 form that escape gives (%uXXXX, %XX) or \uXXXX back to text.
             string url编码_base64 = "function usc2到ansi(a) { return unescape(a.replace(/\\\\u/g, '%u')); }";
-            string code = url编码_base64 + "  return usc2到ansi('" + js文本(欲解码字符串) + "');";
+            string code = url编码_base64 + "  usc2到ansi('" + js文本(欲解码字符串) + "');";
             return eval(code).ToString();
         }
 

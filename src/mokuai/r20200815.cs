@@ -75,6 +75,12 @@ namespace mokuai
             return 随机汉字(随机.Next(6, 16));
         }
 
+        /// <summary>6 to 15 digits.</summary>
+        public static string next数量数字()
+        {
+            return 随机字符("0123456789", 随机.Next(6, 16));
+        }
+
         /// <summary>6 to 15 letters.</summary>
         public static string next_64进制倒排字母()
         {

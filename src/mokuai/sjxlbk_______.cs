@@ -133,7 +133,8 @@ namespace mokuai
                 }
 
                 //List从运行时删除-数据源.RemoveAt
-                数据源.RemoveAt( 选中的行索引[i] ); // 选中的行索引[i]是logical索引
+                // Each earlier removal of a lower index has moved this row down by one.
+                数据源.RemoveAt( 选中的行索引[i] - 选中的行索引.Take( i ).Count( 前 => 前 < 选中的行索引[i] ) ); // 选中的行索引[i]是logical索引
             }
 
             //datagridview从前端删除-新列表框.Rows.RemoveAt
@@ -187,7 +188,7 @@ namespace mokuai
 
             // Returns when no property matches id列标题 or the row's id value is not the empty
             // string, so only rows without an id go on to be saved.
-            if(  _ijk序列索引 == -1 || info[_ijk序列索引].GetValue( 数据源[ 行索引 ], null)!= "" )
+            if(  _ijk序列索引 == -1 || !"".Equals( info[_ijk序列索引].GetValue( 数据源[ 行索引 ], null) ) )
             { 
                 return ;
             }

@@ -69,12 +69,14 @@ namespace mokuai
         {
             Image 返回图片;
             // Any failure to open, decode or add the file returns null instead of throwing; the
-            // message is kept only in a local.
+            // message is kept only in a local. The file is read into memory and closed first, as
+            // the image needs its stream for as long as it lives.
             try
             {
-                FileStream fi = new FileStream(图片所在, FileMode.Open, FileAccess.Read);
-                返回图片 = Image.FromStream(fi);
-                图片组.Images.Add(返回图片); fi.Close(); return 返回图片;
+                MemoryStream 内存 = new MemoryStream();
+                using (FileStream fi = new FileStream(图片所在, FileMode.Open, FileAccess.Read)) fi.CopyTo(内存);
+                返回图片 = Image.FromStream(内存);
+                图片组.Images.Add(返回图片); return 返回图片;
             }
             catch (Exception ex) { string 错误原因 = ex.Message; }
             return null;

@@ -62,6 +62,8 @@ namespace mokuai
         /// <param name="b"></param>
         private void xzwc下载完成(object a, AsyncCompletedEventArgs b)
         {
+            // The download is over, so its WebClient is released.
+            ((WebClient)a).Dispose();
             // On error the message is kept in 错误原因, and the box is left unchanged.
             if (b.Error != null) { this.错误原因 = b.Error.Message; return; }
             if (b.Cancelled == true) { return; }

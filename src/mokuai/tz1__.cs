@@ -21,9 +21,9 @@ namespace mokuai
         /// <param name="e"></param>
         public static void trxg拖入效果_文件_DragEnter(DragEventArgs e)
         {
-            // The test is exact equality, so a source offering Copy, Move and Link together leaves
-            // Effect unchanged.
-            if (e.AllowedEffect == (DragDropEffects.Copy | DragDropEffects.Link))
+            // Files whose source allows Link, alone or with Copy and Move, are linked; anything
+            // else leaves Effect unchanged.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop) && (e.AllowedEffect & DragDropEffects.Link) != 0)
             { e.Effect = DragDropEffects.Link; }// 如果拖拽进来的是文件则设置可以被拖拽进来             
             return;
         }

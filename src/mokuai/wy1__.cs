@@ -72,9 +72,10 @@ namespace mokuai
 				}
 				catch (Exception)
 				{
+					// With no request from either attempt, the second attempt's error is the cause.
+					if (webRequest == null) throw;
 				}
-				// Null if both base calls threw; if only the second one threw, this is the request
-				// from the first attempt.
+				// If only the second attempt threw, this is the request from the first attempt.
 				return webRequest;
 			}
 		}

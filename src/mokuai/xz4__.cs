@@ -4,7 +4,7 @@
  * shared fields and public properties that outside code can read while it runs. It starts a
  * one-second Windows Forms timer for the duration of the download. At the end it runs either the
  * completion callback or the failure callback, depending on whether the byte count matches the
- * advertised length.
+ * advertised length; an error while copying closes both streams and runs the failure callback.
  */
 using System;
 using System.Windows.Forms;
@@ -36,8 +36,9 @@ namespace mokuai
         long timez;
         /// <summary>
         /// Blocks until the stream is exhausted. Exceptions from creating the request or getting
-        /// the response happen before the try block and reach the caller. Exceptions after that are
-        /// swallowed, so neither callback runs.
+        /// the response happen before the try block and reach the caller. After that, an exception
+        /// closes the streams and runs the failure callback, if one is given. The in-progress
+        /// callback, if given, runs after each chunk.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void sdjd速度进度_阻塞线程(string 文件所在网址/*远程资源的绝对网址*/, string 保存文件名_完整路径/*本地资源的绝对路径*/, wchsx无参函数型 下载完执行函数, wchsx无参函数型 下载中执行函数, wchsx无参函数型 下载失败执行函数)
@@ -90,12 +91,12 @@ namespace mokuai
                     // Integer division truncates; after 5000 bytes this property holds 4.
                     this.yxzwjdx已下载文件大小_kb = (count / 1024);
                     xzsd下载速度 = 0;
-                    // The speed and progress values come from the size of the latest read in KB,
-                    // not from the running total. A full 2048-byte read gives 2.
-                    if (xzjd下载进度 <= Convert.ToInt32(yxzwjdx / 1024))
+                    // Progress is the percentage of the running total, as the timer gives it, and
+                    // speed what it gained with this read.
+                    if (xzjd下载进度 <= Convert.ToInt32(count * 100 / mlwj))
                     {
-                        xzsd下载速度 = Convert.ToInt32(yxzwjdx / 1024) - xzjd下载进度;
-                        xzjd下载进度 = Convert.ToInt32(yxzwjdx / 1024);
+                        xzsd下载速度 = Convert.ToInt32(count * 100 / mlwj) - xzjd下载进度;
+                        xzjd下载进度 = Convert.ToInt32(count * 100 / mlwj);
                         pianyi = 0;
                         pdsfzc = true;
                         if (dqxzsd1 <= xzsd下载速度 || 1 < xzsd下载速度)
@@ -103,6 +104,7 @@ namespace mokuai
                             dqxzsd1 = xzjd下载进度;
                         }
                     }
+                    if (下载中执行函数 != null) 下载中执行函数();
                 }
                 // Both streams are closed before either callback runs, so the callbacks can safely
                 // open the saved file.
@@ -126,6 +128,9 @@ namespace mokuai
             }
             catch
             {
+                文件流?.Close();
+                webResponse.Close();
+                if (下载失败执行函数 != null) 下载失败执行函数();
             }
             dstTimer.Enabled = false;
         }

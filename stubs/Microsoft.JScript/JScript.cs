@@ -1,9 +1,9 @@
 /*
  * Stand-in for Microsoft.JScript (the .NET Framework's JScript engine), which Mono does not ship and
  * no registry serves. It has only the two members the library calls: VsaEngine.CreateEngine() and
- * Eval.JScriptEvaluate(source, engine). The script runs in Jint; a source with a top-level
- * `return …` (a function definition, then `return f('…')`) is run as the body of a function, so
- * its return value is the result, as JScriptEvaluate gives it.
+ * Eval.JScriptEvaluate(source, engine). The script runs in Jint at the engine's global scope, and
+ * the value of its last statement is the result, as JScriptEvaluate gives it; like JScript, it
+ * refuses a return outside a function.
  */
 namespace Microsoft.JScript.Vsa
 {
@@ -24,7 +24,7 @@ namespace Microsoft.JScript
     {
         public static object JScriptEvaluate(object source, Vsa.VsaEngine engine)
         {
-            Jint.Native.JsValue 值 = engine.引擎.Evaluate("(function(){" + source + "\n})()");
+            Jint.Native.JsValue 值 = engine.引擎.Evaluate(source.ToString(), new Jint.ScriptParsingOptions { AllowReturnOutsideFunction = false });
             return 值.ToObject();
         }
     }
