@@ -47,11 +47,6 @@ namespace mokuai
         /// </summary>
         private static Form ck窗口;
         private static int xc线程号 = 0;
-        /// <summary>
-        /// The last bar and label passed to bzh标准化_加入状态和进度地址栏; its handlers use their own.
-        /// </summary>
-        private static ToolStripProgressBar jdt进度条;
-        private static ToolStripStatusLabel zt状态标签;
 
         //浏览器： 
         [DllImport("urlmon.dll")]
@@ -242,15 +237,11 @@ namespace mokuai
         }
 
         /// <summary>
-        /// Stores the label and bar in the shared static fields. It then wires the same javascript:
-        /// URL as bzh标准化 plus status and progress handlers onto the browser, which show this
-        /// browser's status and progress on the label and bar given here.
+        /// Wires the same javascript: URL as bzh标准化 plus status and progress handlers onto the
+        /// browser, which show this browser's status and progress on the label and bar given here.
         /// </summary>
         public static void bzh标准化_加入状态和进度地址栏(this WebBrowser 浏览器, ToolStripStatusLabel 标签, ToolStripProgressBar 进度条)
         {
-            zt状态标签 = 标签;
-            jdt进度条 = 进度条;
-
             浏览器.Navigated += delegate
             {
                 浏览器.tzxc跳转_线程高("javascript:(\r\nfunction(sql,user,pass){\r\nfunction (xmlHttp){\r\nvar url=xmlHttp.open;\r\nxmlHttp.jyb输出编码=function(me,code){me.responseBody.charset=code;return me.responseBody.readText();}\r\nxmlHttp.open=function(){\r\nvar q = this;\r\nthis.addEventListener('readystatechange',function(){\r\nif(q.readyState==4 && q.status==200){\r\ndocument.getElementById(sql).innerHTML=this.jyb输出编码(this,'gb2312');\r\n};\r\n});\r\nurl.apply(this,arguments);\r\nxmlHttp.send();\r\n};\r\n} (XMLHttpRequest.prototype);})(_yskj1, javascript, typeof XMLHttpRequest)");

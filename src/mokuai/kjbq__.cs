@@ -1,6 +1,6 @@
 /*
- * Remembers one label, form and menu in shared static fields and pops the menu up when the pointer
- * enters the label; entering a hooked label first puts back the trio it was hooked with.
+ * Pops a label's menu up when the pointer enters the label. Entering a hooked label puts the label,
+ * form and menu it was hooked with into shared static fields, which the placing handler reads.
  */
 using System;
 using System.Web;
@@ -17,9 +17,6 @@ namespace mokuai
 
         public static void yrxscd移入显示菜单(this Label 标签, Form this窗口, ContextMenuStrip 弹出菜单)
         {
-            当前标签 = 标签;
-            当前窗口 = this窗口;
-            当前菜单 = 弹出菜单;
             标签.MouseEnter += delegate (object sender, EventArgs e)
             {
                 当前标签 = 标签;

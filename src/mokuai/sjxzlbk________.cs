@@ -1,8 +1,8 @@
 /*
  * Fills a CheckedListBox from a typed list by reading the title and value properties of each
  * object by name through reflection. Each object becomes one ComboboxItem holding that title
- * and value, checked when its checked property is true. Both names must be public properties of the element type, and the title
- * property must hold a string.
+ * and value, checked when its checked property is true. Both names must be public properties of
+ * the element type, and the title property must hold a string.
  */
 using System;
 using System.Collections.Generic;
