@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using 模块;
@@ -47,6 +48,18 @@ namespace mokuai.Tests
             }
         }
 
+        /// <summary>
+        /// Runs WebClient's events in the order it posts them, as a form's context does; the default
+        /// one hands each to the thread pool, where a late progress event may follow the end.
+        /// </summary>
+        sealed class 依次上下文 : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback 回调, object 状态)
+            {
+                lock (this) 回调(状态);
+            }
+        }
+
         [Fact]
         public void 前台下载_进度条到头后运行首运行文件()
         {
@@ -59,7 +72,10 @@ namespace mokuai.Tests
                 ProgressBar 进度条 = new ProgressBar { Maximum = 7 };
                 窗口.Controls.Add(进度条);
                 窗口.Show();
+                SynchronizationContext 原来的 = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new 依次上下文());
                 xz1下载.xz下载_前台_非线程(服务器.地址 + "setup", Path.Combine(目录, "setup.bin"), 首运行, 进度条);
+                SynchronizationContext.SetSynchronizationContext(原来的);
                 Assert.True(界面.等待(() => 内容为(标记, "首运行")));
                 Assert.Equal(进度条.Maximum, 进度条.Value);
                 Assert.Equal(数据.Length, new FileInfo(Path.Combine(目录, "setup.bin")).Length);

@@ -210,10 +210,12 @@ namespace mokuai.Tests
         public void 浏览器_窗口线程上跳转不卡住()
         {
             bool 返回了 = false;
+            Form 窗口 = null;
+            WebBrowser 浏览器 = null;
             Thread 窗口线程 = new Thread(() =>      // its loop runs on, for the navigating thread's Invoke
             {
-                Form 窗口 = new Form();
-                WebBrowser 浏览器 = new WebBrowser();
+                窗口 = new Form();
+                浏览器 = new WebBrowser();
                 窗口.Controls.Add(浏览器);
                 窗口.Shown += delegate { kjllq浏览器.tz跳转_线程中高(窗口, 浏览器, "about:blank"); 返回了 = true; };
                 Application.Run(窗口);
@@ -221,6 +223,11 @@ namespace mokuai.Tests
             窗口线程.SetApartmentState(ApartmentState.STA);
             窗口线程.Start();
             Assert.True(界面.等待(() => 返回了));
+            // Off the browser's thread the call waits for its navigation; the loop then ends, as
+            // a second UI thread left running races Mono's X11 driver in the tests after this one.
+            kjllq浏览器.tz跳转_线程中高(窗口, 浏览器, "about:blank");
+            窗口.Invoke(new Action(窗口.Close));
+            Assert.True(窗口线程.Join(5000));
         }
 
         [Fact]
