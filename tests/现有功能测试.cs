@@ -379,38 +379,28 @@ namespace mokuai.Tests
                 Assert.Throws<WebException>(() => 下载.sdjd速度进度_阻塞线程(服务器.地址 + "missing", 文件, null, null, null));
             }
 
-            TcpListener 监听 = new TcpListener(IPAddress.Loopback, 0);   // says 5000 bytes, sends 1000
-            监听.Start();
-            new Thread(() =>
+            // A server that says 5000 bytes, sends 1000, then ends the connection with 结束.
+            string 短了(Action<Socket> 结束)
             {
-                using (Socket 连接 = 监听.AcceptSocket())
+                TcpListener 监听 = new TcpListener(IPAddress.Loopback, 0);
+                监听.Start();
+                new Thread(() =>
                 {
+                    Socket 连接 = 监听.AcceptSocket();
+                    监听.Stop();
                     连接.Receive(new byte[4096]);
                     连接.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 5000\r\n\r\n"));
                     连接.Send(内容, 1000, SocketFlags.None);
-                    连接.Shutdown(SocketShutdown.Both);
-                }
-            }) { IsBackground = true }.Start();
-            new xz4下载().sdjd速度进度_阻塞线程("http://127.0.0.1:" + ((IPEndPoint)监听.LocalEndpoint).Port + "/", 文件, () => 记录 += "完", null, () => 记录 += "败");
-            监听.Stop();
+                    结束(连接);
+                }) { IsBackground = true }.Start();
+                return "http://127.0.0.1:" + ((IPEndPoint)监听.LocalEndpoint).Port + "/";
+            }
+            new xz4下载().sdjd速度进度_阻塞线程(短了(连接 => { 连接.Shutdown(SocketShutdown.Both); 连接.Close(); }), 文件, () => 记录 += "完", null, () => 记录 += "败");
             Assert.Equal("完败", 记录);
             Assert.Equal(1000, new FileInfo(文件).Length);
 
-            监听 = new TcpListener(IPAddress.Loopback, 0);          // sends 1000 bytes, then resets
-            监听.Start();
-            new Thread(() =>
-            {
-                Socket 连接 = 监听.AcceptSocket();
-                连接.Receive(new byte[4096]);
-                连接.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 5000\r\n\r\n"));
-                连接.Send(内容, 1000, SocketFlags.None);
-                Thread.Sleep(200);
-                连接.LingerState = new LingerOption(true, 0);
-                连接.Close();
-            }) { IsBackground = true }.Start();
-            xz4下载 断了 = new xz4下载();
-            断了.sdjd速度进度_阻塞线程("http://127.0.0.1:" + ((IPEndPoint)监听.LocalEndpoint).Port + "/", 文件, () => 记录 += "完", null, () => 记录 += "败");
-            监听.Stop();
+            xz4下载 断了 = new xz4下载();                          // then resets it
+            断了.sdjd速度进度_阻塞线程(短了(连接 => { Thread.Sleep(200); 连接.LingerState = new LingerOption(true, 0); 连接.Close(); }), 文件, () => 记录 += "完", null, () => 记录 += "败");
             Assert.Equal("完败败", 记录);
             Assert.False(断了.文件流.CanWrite);
         }

@@ -2,9 +2,10 @@
  * Encodes and decodes text by building a small JScript snippet and evaluating it in one shared
  * engine. Each snippet is a function definition plus a call that passes the input as a
  * single-quoted literal. js文本 escapes the input so it stays one literal, eval runs the snippet,
- * and the value of that call, the snippet's last statement, is turned into a string. The functions the snippets call (js_base64, utf16to8,
- * strToHexCharCode) come from bm1编码.js, embedded in the library and run once in the engine by the
- * static constructor. GBK, which the engine does not know, comes straight from .NET instead.
+ * and the value of that call, the snippet's last statement, is turned into a string. The functions
+ * the snippets call (js_base64, utf16to8, strToHexCharCode) come from bm1编码.js, embedded in the
+ * library and run once in the engine by the static constructor. GBK, which the engine does not
+ * know, comes straight from .NET instead.
  */
 using System;
 using System.CodeDom.Compiler;
