@@ -23,33 +23,33 @@ namespace mokuai
          /// for the window procedure as SendMessage does.
          /// </summary>
          [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        private static extern bool PostMessage(IntPtr p0, int p1, uint p2, long p3);
+        private static extern bool PostMessage(IntPtr hWnd, int Msg, uint wParam, long lParam);
          /// <summary>
          /// Matches top-level windows by class name and title, where a null argument matches any
          /// value; returns zero when nothing matches.
          /// </summary>
          [DllImport("user32.dll")]
-        private static extern IntPtr FindWindow(string p0, string p1);
+        private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
          /// <summary>
-         /// Searches the children of p0, starting after child p1; a zero parent searches the
+         /// Searches the children of hwndParent, starting after child hwndChildAfter; a zero parent searches the
          /// desktop's top-level windows.
          /// </summary>
          [DllImport("user32.dll")]
-        private static extern IntPtr FindWindowEx(IntPtr p0, IntPtr p1, string p2, string p3);
+        private static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
          /// <summary>
          /// The A suffix binds the ANSI export, so the class and title strings are passed as ANSI
          /// text.
          /// </summary>
          [DllImport("user32.dll")]
-        private static extern IntPtr FindWindowExA(IntPtr? hwndParent, IntPtr? hwndChildAfter, string p2, string p3);
+        private static extern IntPtr FindWindowExA(IntPtr? hwndParent, IntPtr? hwndChildAfter, string lpszClass, string lpszWindow);
         //这个函数是取 窗口内部控件
          [DllImport("user32.dll")]
-        private static extern IntPtr FindWindowExA(IntPtr p0, int p1, string p2, int p3);
+        private static extern IntPtr FindWindowExA(IntPtr hwndParent, int hwndChildAfter, string lpszClass, int lpszWindow);
          /// <summary>
          /// Passing 0 for the int second argument starts the search at the first child.
          /// </summary>
          [DllImport("user32.dll")]
-        private static extern IntPtr FindWindowExA(IntPtr p0, int p1, string p2, string p3);
+        private static extern IntPtr FindWindowExA(IntPtr hwndParent, int hwndChildAfter, string lpszClass, string lpszWindow);
          /// <summary>
          /// Copies at most nMaxCount minus one characters plus a terminator into the builder and
          /// returns the count copied, 0 for an empty title or an error, so the builder's capacity
@@ -58,12 +58,12 @@ namespace mokuai
          [DllImport("user32.dll")]
          public static extern int GetWindowText(IntPtr hWnd, StringBuilder lpString, int nMaxCount);
          /// <summary>
-         /// Reads the value stored at index p1, for example GWL_STYLE (-16) or GWL_EXSTYLE (-20).
+         /// Reads the value stored at index nIndex, for example GWL_STYLE (-16) or GWL_EXSTYLE (-20).
          /// </summary>
          [DllImport("user32.dll", SetLastError = true)]
-        private static extern long GetWindowLongA(IntPtr p0, int p1);
+        private static extern long GetWindowLongA(IntPtr hWnd, int nIndex);
          [DllImport("user32.dll")]
-       private static extern int GetWindowLongA(int p0, int p1);
+       private static extern int GetWindowLongA(int hWnd, int nIndex);
          /// <summary>
          /// Returns zero when no window attached to the calling thread's message queue is active.
          /// </summary>
@@ -138,11 +138,11 @@ namespace mokuai
         private static extern bool ShowWindow(IntPtr hwnd, int nCmdShow);
 
        /// <summary>
-       /// p0 is a thread id, where 0 means the foreground thread; cbSize in p1 must hold the struct
+       /// idThread is a thread id, where 0 means the foreground thread; cbSize in pgui must hold the struct
        /// size before the call.
        /// </summary>
        [DllImport("user32.dll")]
-        private static extern bool GetGUIThreadInfo(uint p0, ref GUITHREADINFO p1);//取激活窗口信息
+        private static extern bool GetGUIThreadInfo(uint idThread, ref GUITHREADINFO pgui);//取激活窗口信息
          /// <summary>
          /// Form for messages whose lParam is a number or a raw pointer rather than text.
          /// </summary>
@@ -154,11 +154,11 @@ namespace mokuai
              IntPtr lParam);
 
         /// <summary>
-        /// Returns the creating thread's id; a nonzero p1 must point to memory that receives the
+        /// Returns the creating thread's id; a nonzero lpdwProcessId must point to memory that receives the
         /// process id, and IntPtr.Zero skips it.
         /// </summary>
         [DllImport("user32.dll")]
-        private static extern UInt32 GetWindowThreadProcessId(IntPtr p0, IntPtr p1);
+        private static extern UInt32 GetWindowThreadProcessId(IntPtr hWnd, IntPtr lpdwProcessId);
 
          [DllImport("user32.dll", CharSet = CharSet.Ansi)]
         public static extern int SetWindowText(int hwnd, string lpString); //函数 传 句柄 内容
@@ -187,12 +187,12 @@ namespace mokuai
          [DllImport("user32.dll", EntryPoint = "OpenIcon")]
         public static extern void hy还原(int 窗口句柄);//此函数为 整数版
          /// <summary>
-         /// a attaches to b when c is nonzero and detaches when c is 0; while attached the threads
-         /// share focus and active-window state, which lets focus calls reach another thread's
-         /// windows, and a later call with c = 0 undoes it.
+         /// idAttach attaches to idAttachTo when fAttach is nonzero and detaches when it is 0;
+         /// while attached the threads share focus and active-window state, which lets focus calls
+         /// reach another thread's windows, and a later call with fAttach = 0 undoes it.
          /// </summary>
          [DllImport("user32.dll", EntryPoint = "AttachThreadInput")]
-        public static extern int jcgl进程关联(int a, int b, int c);
+        public static extern int jcgl进程关联(int idAttach, int idAttachTo, int fAttach);
          /// <summary>
          /// Returns the owner for an owned top-level window, and zero when there is neither parent
          /// nor owner.
@@ -323,11 +323,11 @@ namespace mokuai
         /// Brings the window to the foreground, trying again after a pause while it is not there yet.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void cfjsl重复激活延时(IntPtr a)
+        static void cfjsl重复激活延时(IntPtr 窗口句柄)
         {
-            for (int 次数 = 0; 次数 < 3 && GetForegroundWindow() != a; 次数++)
+            for (int 次数 = 0; 次数 < 3 && GetForegroundWindow() != 窗口句柄; 次数++)
             {
-                SetForegroundWindow(a);
+                SetForegroundWindow(窗口句柄);
                 System.Threading.Thread.Sleep(50);
             }
         }

@@ -73,11 +73,11 @@ namespace mokuai
                 fz1封装.图片框[i].Click += fz1封装.图片框_打开链接;
             }
         }
-        private static void 图片框_打开链接(object a, object b)
+        private static void 图片框_打开链接(object sender, object e)
         {
             // Tag holds the link text. Process.Start hands it to the shell, so a URL opens in the
             // default browser and a file path opens in its associated program.
-            Process.Start(((PictureBox)a).Tag.ToString());
+            Process.Start(((PictureBox)sender).Tag.ToString());
         }
 
         public static void wdqtrj我的其它软件_小大图(Form this窗口, PictureBox[] 图片框, string[] 小图_pic, string[] pic_link, string[] 大图_pic)
@@ -114,12 +114,12 @@ namespace mokuai
 
         }
 
-        private static void 图片框_打开大图链接(object a, object b)
+        private static void 图片框_打开大图链接(object sender, object e)
         {
             // Splitting on the same joined separator and taking element 0 yields the link part.
             // Because of RemoveEmptyEntries, an empty link would make element 0 the large-image
             // name instead.
-            Process.Start(((PictureBox)a).Tag.ToString().Split(new string[]{"1345X" + "fzw896j6KJ"},StringSplitOptions.RemoveEmptyEntries)[0]);
+            Process.Start(((PictureBox)sender).Tag.ToString().Split(new string[]{"1345X" + "fzw896j6KJ"},StringSplitOptions.RemoveEmptyEntries)[0]);
         }
 
     /// <summary>

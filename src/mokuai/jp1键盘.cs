@@ -7,7 +7,7 @@
  * in reverse. Hotkey registration picks ids by window title and hands them to jp1系统 with Shift as
  * the modifier, and static lists shared across the app record which hotkeys are registered or
  * locked for the batch unregister methods. The template methods share one regex replace loop that
- * swaps each match for a value from r20200815.
+ * swaps each match for a value from sj1随机.
  */
 using System;
 using System.Collections.Generic;
@@ -593,9 +593,9 @@ namespace mokuai
                     // match have changed the builder and the offset stays correct.
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    // r20200815.next10000 is called once per match, so each placeholder gets the
+                    // sj1随机.next10000 is called once per match, so each placeholder gets the
                     // result of a separate call.
-                    stringBuilder.Insert(startIndex, r20200815.next10000());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next10000());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -623,7 +623,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next20902());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next20902());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -651,14 +651,14 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next_average分布_từ_含字母和数字_bằng_多语言());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next字母和数字());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
         }
 
         /// <summary>
-        /// Uses the shared replace loop; each match is replaced by a separate call to the r20200815
+        /// Uses the shared replace loop; each match is replaced by a separate call to the sj1随机
         /// letter method below.
         /// </summary>
         public static void 替换喊话内容_随机字母(ref string 喊话内容, string 正则表达式)
@@ -673,7 +673,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next_average分布_noDecimal_bản_hát_Letter());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next字母());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -701,7 +701,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next10空格());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next10空格());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -729,7 +729,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next10000DaysFromNow());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next数量字母和数字());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -757,7 +757,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next2022_02_22());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next数量汉字());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -785,7 +785,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next数量数字());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next数量数字());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -793,7 +793,7 @@ namespace mokuai
 
         /// <summary>
         /// Uses the shared replace loop; each match is replaced by a separate
-        /// r20200815.next_64进制倒排字母 call.
+        /// sj1随机.next数量字母 call.
         /// </summary>
         public static void 替换喊话内容_随机数量字母(ref string 喊话内容, string 正则表达式)
         {
@@ -807,7 +807,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next_64进制倒排字母());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next数量字母());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }
@@ -835,7 +835,7 @@ namespace mokuai
                 {
                     int startIndex = matchCollection[i].Index + stringBuilder.Length - 喊话内容.Length;
                     stringBuilder.Remove(startIndex, matchCollection[i].Value.Length);//去除匹配项
-                    stringBuilder.Insert(startIndex, r20200815.next2022_02_22时分秒());                       //插入替换项
+                    stringBuilder.Insert(startIndex, sj1随机.next年月日时分秒());                       //插入替换项
                 }
                 喊话内容 = stringBuilder.ToString();
             }

@@ -140,9 +140,9 @@ namespace mokuai
             // CellLeave switches it back, each on the grid that raised it.
             新列表框.MouseMove += FormatChange;
 
-            新列表框.CellMouseUp += CellMouseDown;
+            新列表框.CellMouseUp += CellMouseUp;
 
-            新列表框.CellLeave += CellMouseLeave;
+            新列表框.CellLeave += CellLeave;
         }
 
         public void xsdh显示多行_选择框切换(DataGridView 新列表框,CheckBox 选择框)
@@ -155,9 +155,9 @@ namespace mokuai
                 {
                     新列表框.MouseMove += FormatChange;
 
-                    新列表框.CellMouseUp += CellMouseDown;
+                    新列表框.CellMouseUp += CellMouseUp;
 
-                    新列表框.CellLeave += CellMouseLeave;
+                    新列表框.CellLeave += CellLeave;
 
                 }
                 else
@@ -165,9 +165,9 @@ namespace mokuai
                     // Unsubscribed first, so they go even when no cell is being edited.
                     新列表框.MouseMove -= FormatChange;
 
-                    新列表框.CellMouseUp -= CellMouseDown;
+                    新列表框.CellMouseUp -= CellMouseUp;
 
-                    新列表框.CellLeave -= CellMouseLeave;
+                    新列表框.CellLeave -= CellLeave;
                     try
                     {
                         DataGridViewTextBoxEditingControl cso控件 = (DataGridViewTextBoxEditingControl)新列表框.EditingControl;
@@ -269,7 +269,7 @@ namespace mokuai
             catch { }
         }
 
-        void CellMouseDown(Object sender, DataGridViewCellMouseEventArgs e)
+        void CellMouseUp(Object sender, DataGridViewCellMouseEventArgs e)
 
         {
             try
@@ -283,7 +283,7 @@ namespace mokuai
             catch { }
         }
 
-        void CellMouseLeave(Object sender, DataGridViewCellEventArgs e)
+        void CellLeave(Object sender, DataGridViewCellEventArgs e)
         {
             try
             {

@@ -4,7 +4,7 @@
  * dxpz读写配置_分割线位置 only reads and applies a value. It chooses between the stored value, the caller's
  * default and, for most containers, a cap taken from the container's Height. The two 写在load
  * methods apply the stored value (or, with nothing stored, the default or the current distance), set
- * the splitter to one pixel wide and attach to every container a ds handler that writes SplitX back
+ * the splitter to one pixel wide and attach to every container a 分割线保存 handler that writes SplitX back
  * through cdcz写缓存数据. The three panel methods hide or show Panel1 or Panel2 and
  * treat a MinSize of 0 as the mark that a panel is hidden, so any other code that sets those
  * MinSize values changes what they consider hidden.
@@ -28,7 +28,7 @@ namespace mokuai
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void dxpz读写配置_分割线位置(SplitContainer 分割容器, int 默认宽度)
         {
-            string i= mokuai.exe激活锁定_数据库.dqsj读取数据(分割容器.Name + "宽");//分割容器宽 如果出错会让宽容器左右行自由错位
+            string 存的宽度= mokuai.exe激活锁定_数据库.dqsj读取数据(分割容器.Name + "宽");//分割容器宽 如果出错会让宽容器左右行自由错位
 
             // The twelve names listed take the stored or default value as it is; every other
             // container is also capped against half its usable height in the else branch.
@@ -49,17 +49,17 @@ namespace mokuai
             {
                 if (默认宽度.ToString() == "0")
                 {
-                    if (i == "" || i == null)
+                    if (存的宽度 == "" || 存的宽度 == null)
                     {
                         return;
                     }
                     else
                     {
-                    if((int)Convert.ToInt32(i) <0)
+                    if((int)Convert.ToInt32(存的宽度) <0)
                         {
                             return;
                         }
-                        分割容器.SplitterDistance = (int)Convert.ToInt32(i);
+                        分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
 
                     }
 
@@ -67,19 +67,19 @@ namespace mokuai
                 }
                 else
                 {
-                    if (i == "" || i == null)
+                    if (存的宽度 == "" || 存的宽度 == null)
                     {
                         分割容器.SplitterDistance = (int)Convert.ToInt32(默认宽度);
                     }
                     else
                     {
-                        if ((int)Convert.ToInt32(i) < 0)
+                        if ((int)Convert.ToInt32(存的宽度) < 0)
                         {
                             分割容器.SplitterDistance = (int)Convert.ToInt32(默认宽度);
                         }
                         else
                         {
-                            分割容器.SplitterDistance = (int)Convert.ToInt32(i);
+                            分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
                         }
 
 
@@ -93,13 +93,13 @@ namespace mokuai
             {
                 if (默认宽度.ToString() == "0")
                 {
-                    if (i == "" || i == null)
+                    if (存的宽度 == "" || 存的宽度 == null)
                     {
                         return;
                     }
                     else
                     {
-                        if ((int)Convert.ToInt32(i) < 0)
+                        if ((int)Convert.ToInt32(存的宽度) < 0)
                         {
                             return;
                         }
@@ -108,9 +108,9 @@ namespace mokuai
                         // and the limit is 225, so a stored 200 is applied unchanged while a
                         // stored 300 becomes 190. Values from 190 to 224 also pass, even though
                         // they are above the half value used as the replacement.
-                        if ((int)Convert.ToInt32(i) <(((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
+                        if ((int)Convert.ToInt32(存的宽度) <(((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
                         {
-                            分割容器.SplitterDistance = (int)Convert.ToInt32(i);
+                            分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
 
                         }
                         else
@@ -124,7 +124,7 @@ namespace mokuai
 
                 else
                 {
-                    if (i == "" || i == null)
+                    if (存的宽度 == "" || 存的宽度 == null)
                     {
                         // With no stored value, the default is tested against the same limit, so a
                         // large default is also pulled back to half the usable height.
@@ -143,7 +143,7 @@ namespace mokuai
                     {
                         // A negative stored value is ignored, and the default goes through the
                         // same cap as when nothing is stored.
-                        if ((int)Convert.ToInt32(i) < 0)
+                        if ((int)Convert.ToInt32(存的宽度) < 0)
                         {
                             if ((int)Convert.ToInt32(默认宽度) < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) +35))
                             {
@@ -156,9 +156,9 @@ namespace mokuai
                         }
                         else
                         {
-                            if ((int)Convert.ToInt32(i) < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
+                            if ((int)Convert.ToInt32(存的宽度) < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
                             {
-                                分割容器.SplitterDistance = (int)Convert.ToInt32(i);
+                                分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
                             }
                             else
                             {
@@ -184,7 +184,7 @@ namespace mokuai
      /// <summary>
      /// Runs on form load for each container with its matching default string. Both arrays are
      /// indexed together, so 默认宽度_数组 must be at least as long as 分割容器_数组. The stored value, or
-     /// the default when nothing is stored, is applied, the splitter is set to one pixel wide and a ds
+     /// the default when nothing is stored, is applied, the splitter is set to one pixel wide and a 分割线保存
      /// handler is attached so later drags are saved. Every call attaches one more handler per container.
      /// </summary>
      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -207,9 +207,9 @@ namespace mokuai
                     }
                         分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
                         分割容器_数组[i].SplitterWidth = 1;
-                    // Each container gets its own ds instance holding that container, so qx saves
+                    // Each container gets its own 分割线保存 holding that container, so 移动后保存 saves
                     // under the right name even though several containers share it.
-                    分割容器_数组[i].SplitterMoved += new ds { 分割容器 = 分割容器_数组[i] }.qx;
+                    分割容器_数组[i].SplitterMoved += new 分割线保存 { 分割容器 = 分割容器_数组[i] }.移动后保存;
                 }
                 else
                 {
@@ -222,7 +222,7 @@ namespace mokuai
                     }
                     分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
                     分割容器_数组[i].SplitterWidth = 1;
-                    分割容器_数组[i].SplitterMoved += new ds { 分割容器 = 分割容器_数组[i] }.qx;
+                    分割容器_数组[i].SplitterMoved += new 分割线保存 { 分割容器 = 分割容器_数组[i] }.移动后保存;
 
                 }
             }
@@ -251,7 +251,7 @@ namespace mokuai
                     }
                         分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
                         分割容器_数组[i].SplitterWidth = 1;
-                    分割容器_数组[i].SplitterMoved += new ds { 分割容器 = 分割容器_数组[i] }.qx;
+                    分割容器_数组[i].SplitterMoved += new 分割线保存 { 分割容器 = 分割容器_数组[i] }.移动后保存;
             }
         }
 
@@ -380,14 +380,14 @@ namespace mokuai
         }
 
         /// <summary>
-        /// Binds one container to the SplitterMoved handler, so qx saves under that container's
+        /// Binds one container to the SplitterMoved handler, so 移动后保存 saves under that container's
         /// Name whichever container raised the event.
         /// </summary>
-        private sealed class ds
+        private sealed class 分割线保存
         {
             public SplitContainer 分割容器;
 
-            public void qx(object sender, SplitterEventArgs e)
+            public void 移动后保存(object sender, SplitterEventArgs e)
             {
                 // Stores SplitX as text under the same Name plus 宽 key that the load methods read,
                 // so the next load restores this position.

@@ -145,13 +145,13 @@ namespace mokuai
                 // at this moment, or "" while it has none.
                 ly留言源码 = ly留言浏览器_上.qym取源码();
                 // A 396 by 2 white strip placed at Y 38, offset 1 pixel inside the border.
-                Panel val = new Panel();
-                val.Left = 1;
-                val.Top = 38;
-                val.Width = 396;
-                val.Height = 2;
-                val.BackColor = Color.White;
-                ly留言面板.Controls.Add(val);
+                Panel 分隔条 = new Panel();
+                分隔条.Left = 1;
+                分隔条.Top = 38;
+                分隔条.Width = 396;
+                分隔条.Height = 2;
+                分隔条.BackColor = Color.White;
+                ly留言面板.Controls.Add(分隔条);
                 ly留言浏览器_下 = new WebBrowser();
                 ly留言浏览器_下.Dock = DockStyle.Bottom;
                 ly留言浏览器_下.Width = ly留言面板.Width;
@@ -416,16 +416,16 @@ namespace mokuai
             if (this窗口 != null)
             {
                 ck窗口 = this窗口;
-                Thread val = new Thread(delegate ()
+                Thread 线程 = new Thread(delegate ()
                 {
                     浏览器.tzxc跳转_线程高(网址);
                 });
-                val.Priority = ThreadPriority.AboveNormal;
-                val.Start();
-                xc线程号 = val.ManagedThreadId;
-                if (val.IsAlive && 浏览器.InvokeRequired)
+                线程.Priority = ThreadPriority.AboveNormal;
+                线程.Start();
+                xc线程号 = 线程.ManagedThreadId;
+                if (线程.IsAlive && 浏览器.InvokeRequired)
                 {
-                    val.Join();
+                    线程.Join();
                 }
             }
         }

@@ -19,8 +19,7 @@ namespace mokuai
         /// <returns></returns>
         public static int qg取卦(params bool[] 条件)
         {
-            int 的判rre = 脚本文本.H后台运行("0", 条件);
-            return 的判rre;
+            return 脚本文本.H后台运行("0", 条件);
 
         }
     }

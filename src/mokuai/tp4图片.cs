@@ -58,15 +58,15 @@ namespace mokuai
         /// <summary>
         /// xzwc
         /// </summary>
-        /// <param name="a"></param>
-        /// <param name="b"></param>
-        private void xzwc下载完成(object a, AsyncCompletedEventArgs b)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void xzwc下载完成(object sender, AsyncCompletedEventArgs e)
         {
             // The download is over, so its WebClient is released.
-            ((WebClient)a).Dispose();
+            ((WebClient)sender).Dispose();
             // On error the message is kept in 错误原因, and the box is left unchanged.
-            if (b.Error != null) { this.错误原因 = b.Error.Message; return; }
-            if (b.Cancelled == true) { return; }
+            if (e.Error != null) { this.错误原因 = e.Error.Message; return; }
+            if (e.Cancelled == true) { return; }
             xstp显示图片();
         }
         #endregion  xzwc下载完成......

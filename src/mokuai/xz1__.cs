@@ -23,7 +23,7 @@ namespace mokuai
         private static string baocunxianzaidewangzhi;
         private static string baocunxianzaideweizhimingzi;
         private static string xianzaideweizhimingzi;
-        private static int lasagna;
+        private static int kxsj空闲时间;
         /// <summary>
         /// This bar is static, so every instance and every static method use the same control.
         /// </summary>
@@ -65,7 +65,7 @@ namespace mokuai
         public static void qzgx强制更新_覆盖原文件_空闲_后台(string url, string 保存文件名_完整路径, string 首运行文件名_完整路径, int 空闲时间
 , string 专用配置所在, string rjmnb软件名内部)
         {
-            lasagna = 空闲时间;
+            kxsj空闲时间 = 空闲时间;
             zypzsz专用配置所在 = 专用配置所在;
             xianzaideweizhimingzi = rjmnb软件名内部;
             xzsj下载数据(url, 保存文件名_完整路径, 首运行文件名_完整路径, xzwc下载完成_后台);
@@ -85,7 +85,7 @@ namespace mokuai
             客户端.DownloadDataAsync(new Uri(baocunxianzaidewangzhi));
         }
         /// <summary>
-        /// Waits on a background thread until the user has been idle for lasagna seconds (as
+        /// Waits on a background thread until the user has been idle for kxsj空闲时间 seconds (as
         /// xt1系统 reads it), notes the update in the program's config, then replaces and restarts.
         /// A failed download is not an update: nothing is noted or replaced.
         /// </summary>
@@ -100,7 +100,7 @@ namespace mokuai
             }
             new Thread(() =>
             {
-                while ((jsq计数 = (int)xt1系统.qjpsbkxsj取键盘鼠标空闲时间_s()) < lasagna)
+                while ((jsq计数 = (int)xt1系统.qjpsbkxsj取键盘鼠标空闲时间_s()) < kxsj空闲时间)
                 {
                     Thread.Sleep(1000);
                 }

@@ -115,17 +115,17 @@ namespace mokuai
         public static string qzppwb取子匹配文本_顺序非空(MatchCollection 收集到的集合, int 匹配索引, string 非空提取顺序)
         {
 
-            var qzppsipzl = qzppsl取子匹配数量(收集到的集合);
+            var 子匹配数量 = qzppsl取子匹配数量(收集到的集合);
 
             // Returns the first group, in ascending group order, whose text is not empty.
-            for (int i = 1; i <= qzppsipzl; i++)
+            for (int i = 1; i <= 子匹配数量; i++)
             {
                 if (qzppwb取子匹配文本(收集到的集合, 匹配索引, i) != "")
                 {
                     return qzppwb取子匹配文本(收集到的集合, 匹配索引, i);
                 }
             }
-            for (int i = 1; i <= qzppsipzl; i++)
+            for (int i = 1; i <= 子匹配数量; i++)
             {
                 if (qzppwb取子匹配文本(收集到的集合, 匹配索引, i).sfbdz是否包含("</strong>"))
                 {

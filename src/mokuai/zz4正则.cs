@@ -64,16 +64,16 @@ namespace mokuai
         public string qzppwb取子匹配文本_顺序非空(int 匹配索引, string 非空提取顺序)
         {
 
-            var qzppsipzl = zppsl子匹配数量;
+            var 子匹配数量 = zppsl子匹配数量;
 
-            for (int i = 1; i <= qzppsipzl; i++)
+            for (int i = 1; i <= 子匹配数量; i++)
             {
                 if (qzppwb取子匹配文本(匹配索引, i) != "")
                 {
                     return qzppwb取子匹配文本(匹配索引, i);
                 }
             }
-            for (int i = 1; i <= qzppsipzl; i++)
+            for (int i = 1; i <= 子匹配数量; i++)
             {
                 if (qzppwb取子匹配文本(匹配索引, i).IndexOf("</strong>") != -1)
                 {

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace mokuai
 {
-    public static class r20200815
+    public static class sj1随机
     {
         static readonly Random 随机 = new Random();
         const string 字母 = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
@@ -46,13 +46,13 @@ namespace mokuai
         }
 
         /// <summary>One letter or digit.</summary>
-        public static string next_average分布_từ_含字母和数字_bằng_多语言()
+        public static string next字母和数字()
         {
             return 随机字符(字母和数字, 1);
         }
 
         /// <summary>One letter.</summary>
-        public static string next_average分布_noDecimal_bản_hát_Letter()
+        public static string next字母()
         {
             return 随机字符(字母, 1);
         }
@@ -64,13 +64,13 @@ namespace mokuai
         }
 
         /// <summary>6 to 15 letters and digits.</summary>
-        public static string next10000DaysFromNow()
+        public static string next数量字母和数字()
         {
             return 随机字符(字母和数字, 随机.Next(6, 16));
         }
 
         /// <summary>6 to 15 Chinese characters.</summary>
-        public static string next2022_02_22()
+        public static string next数量汉字()
         {
             return 随机汉字(随机.Next(6, 16));
         }
@@ -82,13 +82,13 @@ namespace mokuai
         }
 
         /// <summary>6 to 15 letters.</summary>
-        public static string next_64进制倒排字母()
+        public static string next数量字母()
         {
             return 随机字符(字母, 随机.Next(6, 16));
         }
 
         /// <summary>Now, written as 2019年10月24日19时53分04秒.</summary>
-        public static string next2022_02_22时分秒()
+        public static string next年月日时分秒()
         {
             return DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
         }
