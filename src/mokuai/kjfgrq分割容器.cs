@@ -55,11 +55,11 @@ namespace mokuai
                     }
                     else
                     {
-                    if((int)Convert.ToInt32(存的宽度) <0)
+                    if(Convert.ToInt32(存的宽度) <0)
                         {
                             return;
                         }
-                        分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
+                        分割容器.SplitterDistance = Convert.ToInt32(存的宽度);
 
                     }
 
@@ -69,17 +69,17 @@ namespace mokuai
                 {
                     if (存的宽度 == "" || 存的宽度 == null)
                     {
-                        分割容器.SplitterDistance = (int)Convert.ToInt32(默认宽度);
+                        分割容器.SplitterDistance = 默认宽度;
                     }
                     else
                     {
-                        if ((int)Convert.ToInt32(存的宽度) < 0)
+                        if (Convert.ToInt32(存的宽度) < 0)
                         {
-                            分割容器.SplitterDistance = (int)Convert.ToInt32(默认宽度);
+                            分割容器.SplitterDistance = 默认宽度;
                         }
                         else
                         {
-                            分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
+                            分割容器.SplitterDistance = Convert.ToInt32(存的宽度);
                         }
 
 
@@ -99,7 +99,7 @@ namespace mokuai
                     }
                     else
                     {
-                        if ((int)Convert.ToInt32(存的宽度) < 0)
+                        if (Convert.ToInt32(存的宽度) < 0)
                         {
                             return;
                         }
@@ -108,14 +108,14 @@ namespace mokuai
                         // and the limit is 225, so a stored 200 is applied unchanged while a
                         // stored 300 becomes 190. Values from 190 to 224 also pass, even though
                         // they are above the half value used as the replacement.
-                        if ((int)Convert.ToInt32(存的宽度) <(((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
+                        if (Convert.ToInt32(存的宽度) <(((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
                         {
-                            分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
+                            分割容器.SplitterDistance = Convert.ToInt32(存的宽度);
 
                         }
                         else
                         {
-                            分割容器.SplitterDistance = (int)((分割容器.Height - 分割容器.Panel1MinSize) / 2); ;
+                            分割容器.SplitterDistance = (分割容器.Height - 分割容器.Panel1MinSize) / 2;
                         }
                     }
 
@@ -128,13 +128,13 @@ namespace mokuai
                     {
                         // With no stored value, the default is tested against the same limit, so a
                         // large default is also pulled back to half the usable height.
-                        if ((int)Convert.ToInt32(默认宽度) < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
+                        if (默认宽度 < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
                         {
-                            分割容器.SplitterDistance = (int)Convert.ToInt32(默认宽度);
+                            分割容器.SplitterDistance = 默认宽度;
                         }
                         else
                         {
-                            分割容器.SplitterDistance = (int)((分割容器.Height - 分割容器.Panel1MinSize) / 2); ;
+                            分割容器.SplitterDistance = (分割容器.Height - 分割容器.Panel1MinSize) / 2;
                         }
 
 
@@ -143,26 +143,26 @@ namespace mokuai
                     {
                         // A negative stored value is ignored, and the default goes through the
                         // same cap as when nothing is stored.
-                        if ((int)Convert.ToInt32(存的宽度) < 0)
+                        if (Convert.ToInt32(存的宽度) < 0)
                         {
-                            if ((int)Convert.ToInt32(默认宽度) < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) +35))
+                            if (默认宽度 < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) +35))
                             {
-                                分割容器.SplitterDistance = (int)Convert.ToInt32(默认宽度);
+                                分割容器.SplitterDistance = 默认宽度;
                             }
                             else
                             {
-                            分割容器.SplitterDistance = (int)((分割容器.Height - 分割容器.Panel1MinSize) / 2); ;
+                            分割容器.SplitterDistance = (分割容器.Height - 分割容器.Panel1MinSize) / 2;
                             }
                         }
                         else
                         {
-                            if ((int)Convert.ToInt32(存的宽度) < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
+                            if (Convert.ToInt32(存的宽度) < (((分割容器.Height - 分割容器.Panel1MinSize) / 2) + 35))
                             {
-                                分割容器.SplitterDistance = (int)Convert.ToInt32(存的宽度);
+                                分割容器.SplitterDistance = Convert.ToInt32(存的宽度);
                             }
                             else
                             {
-                            分割容器.SplitterDistance = (int)((分割容器.Height - 分割容器.Panel1MinSize) / 2); ;
+                            分割容器.SplitterDistance = (分割容器.Height - 分割容器.Panel1MinSize) / 2;
                             }
 
                         }
@@ -205,7 +205,7 @@ namespace mokuai
                     {
                         d = "30";
                     }
-                        分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
+                        分割容器_数组[i].SplitterDistance = Convert.ToInt32(d);
                         分割容器_数组[i].SplitterWidth = 1;
                     // Each container gets its own 分割线保存 holding that container, so 移动后保存 saves
                     // under the right name even though several containers share it.
@@ -220,7 +220,7 @@ namespace mokuai
                         // nothing is stored.
                         d = 默认宽度_数组[i];
                     }
-                    分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
+                    分割容器_数组[i].SplitterDistance = Convert.ToInt32(d);
                     分割容器_数组[i].SplitterWidth = 1;
                     分割容器_数组[i].SplitterMoved += new 分割线保存 { 分割容器 = 分割容器_数组[i] }.移动后保存;
 
@@ -249,7 +249,7 @@ namespace mokuai
                     {
                         d = 分割容器_数组[i].SplitterDistance.ToString();
                     }
-                        分割容器_数组[i].SplitterDistance = (int)Convert.ToInt32(d);
+                        分割容器_数组[i].SplitterDistance = Convert.ToInt32(d);
                         分割容器_数组[i].SplitterWidth = 1;
                     分割容器_数组[i].SplitterMoved += new 分割线保存 { 分割容器 = 分割容器_数组[i] }.移动后保存;
             }

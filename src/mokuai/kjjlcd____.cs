@@ -436,7 +436,7 @@ namespace mokuai
         /// so the callers cast the result to string.
         /// </summary>
         static object pjlj拼接路径(object a, object b) {
-            return (object)System.IO.Path.Combine((string)a, (string)b);
+            return System.IO.Path.Combine((string)a, (string)b);
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace mokuai
         /// </summary>
         private static object qdbml取打包目录()
         {
-            return (object)模块.dg脚本.c此脚本所在目录;
+            return 模块.dg脚本.c此脚本所在目录;
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace mokuai
                 // NullReferenceException here, and a title property that is not a string fails the
                 // cast.
                 string title = (string) 对象.GetType().GetProperty(  标题列名  ).GetValue(  对象, null );
-                Object 值= (Object) 对象.GetType().GetProperty(  值列名  ).GetValue(  对象, null );
+                Object 值= 对象.GetType().GetProperty(  值列名  ).GetValue(  对象, null );
                 // Checked when the object has a bool property of that name and it is true.
                 Boolean 是否选中= true.Equals( 对象.GetType().GetProperty(  checked列标题  )?.GetValue(  对象, null ) );
                 // Items are added in list order, so item positions match positions in 数据源.
