@@ -76,8 +76,7 @@ namespace mokuai
             // Characters that GBK cannot represent are replaced by the encoding's default
             // fallback, which is '?'.
             System.Text.Encoding 编码 = System.Text.Encoding.GetEncoding("GBK");
-            var bytes = 编码.GetBytes(欲编码字符串);
-            return bytes;
+            return 编码.GetBytes(欲编码字符串);
         }
 
         public static string urlUTF8(string 欲编码字符串)

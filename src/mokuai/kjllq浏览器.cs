@@ -86,14 +86,13 @@ namespace mokuai
 
         public static void jy静音_网页声音_留言板还是有声音()
         {
-            // The returned HRESULT is stored in a local and never checked, so a failure passes
-            // silently.
-            int num = CoInternetSetFeatureEnabled(INTERNETFEATURELIST.FEATURE_DISABLE_NAVIGATION_SOUNDS, 2, true);
+            // The returned HRESULT is not checked, so a failure passes silently.
+            CoInternetSetFeatureEnabled(INTERNETFEATURELIST.FEATURE_DISABLE_NAVIGATION_SOUNDS, 2, true);
         }
 
         public static void jy静音_跳转声音()
         {
-            int num = CoInternetSetFeatureEnabled(INTERNETFEATURELIST.FEATURE_DISABLE_NAVIGATION_SOUNDS, 32, true);
+            CoInternetSetFeatureEnabled(INTERNETFEATURELIST.FEATURE_DISABLE_NAVIGATION_SOUNDS, 32, true);
         }
 
         /// <summary>
@@ -493,7 +492,7 @@ namespace mokuai
         /// </summary>
         private static void sz设置SSL特性()
         {
-            int num = CoInternetSetFeatureEnabled(INTERNETFEATURELIST.FEATURE_SSLUX, 262144, true);
+            CoInternetSetFeatureEnabled(INTERNETFEATURELIST.FEATURE_SSLUX, 262144, true);
         }
 
         /// <summary>

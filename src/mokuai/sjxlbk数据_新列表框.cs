@@ -31,8 +31,7 @@ namespace mokuai
         public static 行_类 Get()
         {
             //定义对象
-            行_类 对象 = new 行_类();
-            return 对象;
+            return new 行_类();
         }
 
         /// <summary>
@@ -181,7 +180,7 @@ namespace mokuai
                 return ;
             }
 
-            ArrayList alx = new ArrayList( );
+            ArrayList 列值 = new ArrayList( );
             PropertyInfo[] info = 数据源[ 行索引 ].GetType().GetProperties();
 
             Int32 _ijk序列索引 = row的索引_到_序列索引.crhz查找列名对应的名字( info, id列标题 );
@@ -198,12 +197,11 @@ namespace mokuai
                 {
                     // Checkbox columns take their value from the property at the same position as
                     // the column, so property order must match column order.
-                    alx.Add( info[ i ].GetValue( 数据源[ 行索引 ], null ) );
+                    列值.Add( info[ i ].GetValue( 数据源[ 行索引 ], null ) );
                     continue;
                 }
 
-                Object jj = 新列表框.Rows[ _行索引].Cells[ i ].Value;
-                alx.Add(jj);
+                列值.Add(新列表框.Rows[ _行索引].Cells[ i ].Value);
             }
             
 
@@ -211,7 +209,7 @@ namespace mokuai
             mokuai.sjxj数据.bccyzx保存 存zx保存 = new mokuai.sjxj数据.bccyzx保存();
             // The value returned from submitting the built column array is stored in _id33_列值, and
             // then the id property is copied into the id cell of the grid row.
-            数据源[ 行索引 ].GetType().GetProperty( "_id33_列值"   ).SetValue( 数据源[ 行索引 ], sjxj数据.SQLite.提交字符串无返回值( 存zx保存.bccyzx( 表名, alx.ToArray() ) ), null );//其实不用再赋值 c#传引用
+            数据源[ 行索引 ].GetType().GetProperty( "_id33_列值"   ).SetValue( 数据源[ 行索引 ], sjxj数据.SQLite.提交字符串无返回值( 存zx保存.bccyzx( 表名, 列值.ToArray() ) ), null );//其实不用再赋值 c#传引用
 
             //持载到新列表框
             新列表框.Rows[ _行索引].Cells[ _ijk序列索引 ].Value = 数据源[ 行索引 ].GetType().GetProperty( id列标题 ).GetValue( 数据源[ 行索引 ], null );//存ID编号为显示

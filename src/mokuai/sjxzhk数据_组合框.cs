@@ -21,8 +21,7 @@ namespace mokuai
         /// <returns></returns>
         public static 行_类 Get()
         {
-            行_类 对象 = new 行_类();
-            return 对象;
+            return new 行_类();
         }
 
         /// <summary>

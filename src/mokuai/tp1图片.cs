@@ -97,8 +97,7 @@ namespace mokuai
                 // Always encodes as JPEG whatever the source format, so a transparent PNG, for
                 // example, comes back without its alpha channel.
                 image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                byte[] byteImage = new Byte[ms.Length];
-                byteImage = ms.ToArray(); return byteImage;
+                return ms.ToArray();
             }
             catch (Exception ex) { string 错误原因 = ex.Message; }
             finally { ms.Close(); }

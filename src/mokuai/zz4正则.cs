@@ -23,8 +23,6 @@ namespace mokuai
 
         public zz4正则(string 源码, string 正则表达式公式)
         {
-            Regex 正则_匹配查询 = new Regex(正则表达式公式, RegexOptions.Singleline);
-
             // The stored matches come only from this call; afterwards only sfpp是否匹配_正则 changes
             // them.
             this.正则_匹配结果 = Regex.Matches(源码, 正则表达式公式, RegexOptions.Singleline);
