@@ -16,7 +16,6 @@ using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 
 using System.Web;
-using Microsoft.JScript;
 
 namespace mokuai
 {

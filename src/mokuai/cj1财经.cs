@@ -17,7 +17,6 @@ using System.Net.Security;
 using System.Security.Cryptography;
 using System.Management;
 using System.Timers;
-using System.Windows.Forms;
 using CoreAudioApi;
 
 namespace mokuai

@@ -14,7 +14,6 @@ using System.Net.Security;
 using System.Security.Cryptography;
 using System.Management;
 using System.Timers;
-using System.Windows.Forms;
 
 namespace mokuai
 {

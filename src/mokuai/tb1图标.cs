@@ -125,8 +125,8 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Icon qwjjtb取文件夹图标()
         {
-            //FILE_ATTRIBUTE_DIRECTORY = 0x10,文件夹不必存在
-            return qicon取icon_从外壳("文件夹", 0x10, (uint)(SHGFI.SHGFI_ICON | SHGFI.SHGFI_LARGEICON | SHGFI.SHGFI_USEFILEATTRIBUTES));
+            //文件夹不必存在
+            return qicon取icon_从外壳("文件夹", (uint)FileAttributes.Directory, (uint)(SHGFI.SHGFI_ICON | SHGFI.SHGFI_LARGEICON | SHGFI.SHGFI_USEFILEATTRIBUTES));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
