@@ -183,11 +183,11 @@ namespace mokuai
             ArrayList 列值 = new ArrayList( );
             PropertyInfo[] info = 数据源[ 行索引 ].GetType().GetProperties();
 
-            Int32 _ijk序列索引 = row的索引_到_序列索引.crhz查找列名对应的名字( info, id列标题 );
+            Int32 id序列索引 = row的索引_到_序列索引.crhz查找列名对应的名字( info, id列标题 );
 
             // Returns when no property matches id列标题 or the row's id value is not the empty
             // string, so only rows without an id go on to be saved.
-            if(  _ijk序列索引 == -1 || !"".Equals( info[_ijk序列索引].GetValue( 数据源[ 行索引 ], null) ) )
+            if(  id序列索引 == -1 || !"".Equals( info[id序列索引].GetValue( 数据源[ 行索引 ], null) ) )
             { 
                 return ;
             }
@@ -206,13 +206,13 @@ namespace mokuai
             
 
             //持载到数据库
-            mokuai.sjxj数据.bccyzx保存 存zx保存 = new mokuai.sjxj数据.bccyzx保存();
+            mokuai.sjxj数据.bccyzx保存 保存 = new mokuai.sjxj数据.bccyzx保存();
             // The value returned from submitting the built column array is stored in _id33_列值, and
             // then the id property is copied into the id cell of the grid row.
-            数据源[ 行索引 ].GetType().GetProperty( "_id33_列值"   ).SetValue( 数据源[ 行索引 ], sjxj数据.SQLite.提交字符串无返回值( 存zx保存.bccyzx( 表名, 列值.ToArray() ) ), null );//其实不用再赋值 c#传引用
+            数据源[ 行索引 ].GetType().GetProperty( "_id33_列值"   ).SetValue( 数据源[ 行索引 ], sjxj数据.SQLite.提交字符串无返回值( 保存.bccyzx( 表名, 列值.ToArray() ) ), null );//其实不用再赋值 c#传引用
 
             //持载到新列表框
-            新列表框.Rows[ _行索引].Cells[ _ijk序列索引 ].Value = 数据源[ 行索引 ].GetType().GetProperty( id列标题 ).GetValue( 数据源[ 行索引 ], null );//存ID编号为显示
+            新列表框.Rows[ _行索引].Cells[ id序列索引 ].Value = 数据源[ 行索引 ].GetType().GetProperty( id列标题 ).GetValue( 数据源[ 行索引 ], null );//存ID编号为显示
         }
     }
 }
