@@ -31,8 +31,8 @@ namespace mokuai
          [DllImport("user32.dll")]
         private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
          /// <summary>
-         /// Searches the children of hwndParent, starting after child hwndChildAfter; a zero parent searches the
-         /// desktop's top-level windows.
+         /// Searches the children of hwndParent, starting after child hwndChildAfter; a zero parent
+         /// searches the desktop's top-level windows.
          /// </summary>
          [DllImport("user32.dll")]
         private static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
@@ -138,8 +138,8 @@ namespace mokuai
         private static extern bool ShowWindow(IntPtr hwnd, int nCmdShow);
 
        /// <summary>
-       /// idThread is a thread id, where 0 means the foreground thread; cbSize in pgui must hold the struct
-       /// size before the call.
+       /// idThread is a thread id, where 0 means the foreground thread; cbSize in pgui must hold the
+       /// struct size before the call.
        /// </summary>
        [DllImport("user32.dll")]
         private static extern bool GetGUIThreadInfo(uint idThread, ref GUITHREADINFO pgui);//取激活窗口信息
@@ -154,8 +154,8 @@ namespace mokuai
              IntPtr lParam);
 
         /// <summary>
-        /// Returns the creating thread's id; a nonzero lpdwProcessId must point to memory that receives the
-        /// process id, and IntPtr.Zero skips it.
+        /// Returns the creating thread's id; a nonzero lpdwProcessId must point to memory that
+        /// receives the process id, and IntPtr.Zero skips it.
         /// </summary>
         [DllImport("user32.dll")]
         private static extern UInt32 GetWindowThreadProcessId(IntPtr hWnd, IntPtr lpdwProcessId);
